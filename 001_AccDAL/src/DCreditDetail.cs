@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 
-using Models;
 
 namespace AccDAL
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Models;
 using System.Windows.Forms;
 using System.Drawing;
 namespace AccDAL

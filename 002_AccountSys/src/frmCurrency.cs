@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using AccDAL;
-using Models;
 using System.Data.SqlClient;
 using AccountSys.Properties;
 

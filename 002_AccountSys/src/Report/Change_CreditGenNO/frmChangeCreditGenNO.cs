@@ -3,8 +3,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
 using AccountSys;
-using AccountSys.Conn;
-using AccountSys.CustException;
 namespace AccountSys.Report.Change_CreditGenNO
 {
     public partial class frmChangeCreditGenNO : Form
