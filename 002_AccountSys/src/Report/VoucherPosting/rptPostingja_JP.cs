@@ -1,0 +1,81 @@
+using System.ComponentModel;
+using CrystalDecisions.CrystalReports.Engine;
+
+
+namespace AccountSys.Report.VoucherPosting
+{
+    /// <summary>
+    /// Typed wrapper for the embedded rptPostingja-JP.rpt layout.
+    /// </summary>
+    public class rptPostingja_JP : ReportClass
+    {
+        public rptPostingja_JP()
+        {
+        }
+
+        /// <summary>
+        /// This names the embedded report file. Any value assigned is dropped.
+        /// </summary>
+        public override string ResourceName
+        {
+            get
+            {
+                return "rptPostingja-JP.rpt";
+            }
+            set
+            {
+                
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section1
+        {
+            get
+            {
+                return this.ReportDefinition.Sections[0];
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section2
+        {
+            get
+            {
+                return this.ReportDefinition.Sections[1];
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section3
+        {
+            get
+            {
+                return this.ReportDefinition.Sections[2];
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section4
+        {
+            get
+            {
+                return this.ReportDefinition.Sections[3];
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section5
+        {
+            get
+            {
+                return this.ReportDefinition.Sections[4];
+            }
+        }
+    }
+}
