@@ -1,0 +1,43 @@
+using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
+
+namespace AccountSys
+{
+    /// <summary>
+    /// The user32 calls the forms use to take "Close" off their system menu, and the number checks
+    /// of the text boxes.
+    /// </summary>
+    public static class Utility
+    {
+        public enum SysCommands
+        {
+            SC_CLOSE = 0xF060
+        }
+
+        public enum MenuFlags
+        {
+            MF_REMOVE = 0x1000
+        }
+
+        [DllImport("user32")]
+        public static extern int GetSystemMenu(int hWnd, int bRevert);
+
+        [DllImport("user32")]
+        public static extern int RemoveMenu(int hMenu, int nPosition, int wFlags);
+
+        /// <summary>
+        /// Digits with at most one decimal point, e.g. "12", "12." (while typing) or ".5"; no sign,
+        /// exponent or spaces. Every text it accepts converts with Convert.ToDouble.
+        /// </summary>
+        public static bool IsNumeric(string text)
+        {
+            return Regex.IsMatch(text, @"^([0-9]+\.?[0-9]*|\.[0-9]+)$");
+        }
+
+        /// <summary>Digits only, e.g. "12"; "3.5", "-1" and "" are not.</summary>
+        public static bool IsInt(string text)
+        {
+            return Regex.IsMatch(text, "^[0-9]+$");
+        }
+    }
+}
