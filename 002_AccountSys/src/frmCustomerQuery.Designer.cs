@@ -150,6 +150,7 @@ namespace AccountSys
             // 
             // Company_Name1
             // 
+            this.Company_Name1.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.Company_Name1.DataPropertyName = "Company_Name";
             this.Company_Name1.HeaderText = "Name";
             this.Company_Name1.Name = "Company_Name1";
