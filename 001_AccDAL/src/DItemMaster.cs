@@ -41,7 +41,7 @@ namespace AccDAL
         private string SQL_ITEM_EXISTS = "SELECT 1 FROM sysItemMaster WHERE Item_Number=@Item_Number";
         private string SQL_ITEM_CREDITGENNO_LIST = "SELECT Item_Number,(Item_Number+' -- '+ Short_Name) AS Item_Name FROM sysItemMaster WHERE CreditGenNO=@CreditGenNO";
         private string SQL_ITEM_CREDITGENNO_ITEMNUMBER = "SELECT Item_Number,(Item_Number+' -- '+ Short_Name) AS Item_Name FROM sysItemMaster WHERE CreditGenNO=@CreditGenNO AND Item_Number=@ItemNumber";
-        private string SQL_ITEM_GETCreditGenNO = "SELECT TOP 1 CreditGenNO,CreditName3 AS CreditName FROM sysCreditDetail WHERE ItemID=@ItemID";
+        private string SQL_ITEM_GETCreditGenNO = "SELECT TOP 1 CreditGenNO,CreditName" + SQLHelper.AcLanguage() + " AS CreditName FROM sysCreditDetail WHERE ItemID=@ItemID";
         private string SQL_ITEM_STARDCODE_EXISTS = "SELECT 1 FROM sysItemMaster WHERE Stardard_Code=@Stardard_Code";
 
         /// <summary>
