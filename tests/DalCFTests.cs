@@ -71,7 +71,7 @@ namespace AccTests
             int type = SaveType("Financing");
             string no = DalData.Key("F");
             int id = SaveItem(type, no);
-            DalData.AddVoucher(990301, DateTime.Today, 1, "", no, "");
+            DalData.AddVoucher(990301, new DateTime(2004, 1, 1), 1, "", no, "");
             try
             {
                 Assert.NotEqual(0, cf.CF_VOUCHERDLT_Exists(no));

@@ -14,6 +14,7 @@ namespace AccTests
         }
 
         // A one-line voucher in the given currency, naming the explanation, cash-flow item and item.
+        // The tests date theirs in past years, outside what other tests query.
         public static void AddVoucher(int id, DateTime date, int currencyID, string explanationNO, string cfno, string itemNumber)
         {
             new DVoucherMst().VoucherMST_Opertion(id, 2, id.ToString(), 1, date.Year, date.Month, 1, date, DateTime.Now, "admin", DateTime.Now, "admin", explanationNO, "", 1, 2, 1);

@@ -55,7 +55,7 @@ namespace AccTests
         {
             string no = DalData.Key("E");
             explanation.Explanation_Opertion(no, 1, no, no, no, 1);
-            DalData.AddVoucher(990201, DateTime.Today, 1, no, "", "");
+            DalData.AddVoucher(990201, new DateTime(2004, 1, 1), 1, no, "", "");
             try
             {
                 Assert.Equal(1, explanation.Explanation_ALL_EXISTS(no));

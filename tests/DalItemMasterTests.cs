@@ -57,7 +57,7 @@ namespace AccTests
         public void DeleteIsRefusedWhileAVoucherLineNamesTheItem()
         {
             string no = Save();
-            DalData.AddVoucher(990401, DateTime.Today, 1, "", "", no);
+            DalData.AddVoucher(990401, new DateTime(2004, 1, 1), 1, "", "", no);
             try
             {
                 Assert.Equal(1, item.ItemMaster_ItemNumber_ALL_EXISTS(no));
