@@ -1,6 +1,11 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Xunit;
+
+// The tests share one database, the trial registry and the message boxes of one display: they run
+// one at a time, so that a box is answered by the test that caused it.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace AccTests
 {
