@@ -177,7 +177,7 @@ namespace AccountSys
             this.MinimizeBox = false;
             this.Name = "frmCFType";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Tag = "72";
             this.Text = "Cash Flow Type";
             this.Load += new System.EventHandler(this.frmCFType_Load);

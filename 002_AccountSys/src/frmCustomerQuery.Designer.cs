@@ -195,7 +195,7 @@ namespace AccountSys
             this.MinimizeBox = false;
             this.Name = "frmCustomerQuery";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Company Query";
             this.Load += new System.EventHandler(this.frmCustomerQuery_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmCustomerQuery_KeyDown);
