@@ -31,6 +31,15 @@ namespace AccountSys
             this.mnuIncome = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuMenuFacture = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSales = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCFSheet = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPosting = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuChangeCreditGenNO = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuChangeSOCredit = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuInvoice = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuLoadPOQuery = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPOPaymentQuery = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSOPaymentQuery = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -39,7 +48,9 @@ namespace AccountSys
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuBase,
             this.mnuVoucher,
-            this.mnuStatement});
+            this.mnuStatement,
+            this.mnuReport,
+            this.mnuInvoice});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(784, 24);
@@ -133,6 +144,67 @@ namespace AccountSys
             this.mnuSales.Text = "Selling Expenses";
             this.mnuSales.Click += new System.EventHandler(this.mnuSales_Click);
             // 
+            // mnuReport
+            // 
+            this.mnuReport.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuCFSheet,
+            this.mnuPosting,
+            this.mnuChangeCreditGenNO,
+            this.mnuChangeSOCredit});
+            this.mnuReport.Name = "mnuReport";
+            this.mnuReport.Text = "Reports";
+            // 
+            // mnuCFSheet
+            // 
+            this.mnuCFSheet.Name = "mnuCFSheet";
+            this.mnuCFSheet.Text = "Cash-Flow Statement";
+            this.mnuCFSheet.Click += new System.EventHandler(this.mnuCFSheet_Click);
+            // 
+            // mnuPosting
+            // 
+            this.mnuPosting.Name = "mnuPosting";
+            this.mnuPosting.Text = "Posting Report";
+            this.mnuPosting.Click += new System.EventHandler(this.mnuPosting_Click);
+            // 
+            // mnuChangeCreditGenNO
+            // 
+            this.mnuChangeCreditGenNO.Name = "mnuChangeCreditGenNO";
+            this.mnuChangeCreditGenNO.Text = "Account Rate Change";
+            this.mnuChangeCreditGenNO.Click += new System.EventHandler(this.mnuChangeCreditGenNO_Click);
+            // 
+            // mnuChangeSOCredit
+            // 
+            this.mnuChangeSOCredit.Name = "mnuChangeSOCredit";
+            this.mnuChangeSOCredit.Text = "Customer Rate Change";
+            this.mnuChangeSOCredit.Click += new System.EventHandler(this.mnuChangeSOCredit_Click);
+            // 
+            // mnuInvoice
+            // 
+            this.mnuInvoice.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuLoadPOQuery,
+            this.mnuPOPaymentQuery,
+            this.mnuSOPaymentQuery});
+            this.mnuInvoice.Name = "mnuInvoice";
+            this.mnuInvoice.Text = "Invoices";
+            // 
+            // mnuLoadPOQuery
+            // 
+            this.mnuLoadPOQuery.Name = "mnuLoadPOQuery";
+            this.mnuLoadPOQuery.Text = "Purchase Orders";
+            this.mnuLoadPOQuery.Click += new System.EventHandler(this.mnuLoadPOQuery_Click);
+            // 
+            // mnuPOPaymentQuery
+            // 
+            this.mnuPOPaymentQuery.Name = "mnuPOPaymentQuery";
+            this.mnuPOPaymentQuery.Text = "Supplier Payments";
+            this.mnuPOPaymentQuery.Click += new System.EventHandler(this.mnuPOPaymentQuery_Click);
+            // 
+            // mnuSOPaymentQuery
+            // 
+            this.mnuSOPaymentQuery.Name = "mnuSOPaymentQuery";
+            this.mnuSOPaymentQuery.Text = "Customer Receipts";
+            this.mnuSOPaymentQuery.Click += new System.EventHandler(this.mnuSOPaymentQuery_Click);
+            // 
             // frmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -168,5 +240,14 @@ namespace AccountSys
         private System.Windows.Forms.ToolStripMenuItem mnuIncome;
         private System.Windows.Forms.ToolStripMenuItem mnuMenuFacture;
         private System.Windows.Forms.ToolStripMenuItem mnuSales;
+        private System.Windows.Forms.ToolStripMenuItem mnuReport;
+        private System.Windows.Forms.ToolStripMenuItem mnuCFSheet;
+        private System.Windows.Forms.ToolStripMenuItem mnuPosting;
+        private System.Windows.Forms.ToolStripMenuItem mnuChangeCreditGenNO;
+        private System.Windows.Forms.ToolStripMenuItem mnuChangeSOCredit;
+        private System.Windows.Forms.ToolStripMenuItem mnuInvoice;
+        private System.Windows.Forms.ToolStripMenuItem mnuLoadPOQuery;
+        private System.Windows.Forms.ToolStripMenuItem mnuPOPaymentQuery;
+        private System.Windows.Forms.ToolStripMenuItem mnuSOPaymentQuery;
     }
 }

@@ -211,9 +211,9 @@ namespace AccountSys.Invoice
             }
             #region GetBeginEndDate
             DPeriod myPeriod = new DPeriod();
-            // The query runs only when the period check returns exactly 1. Any other result warns
-            // the user and leaves the grid unchanged.
-            if (myPeriod.Period_Date_EXISTS(BeginDate, EndDate) != 1)
+            // A period check of 1 (dates outside the accounting periods) warns the user and
+            // leaves the grid unchanged.
+            if (myPeriod.Period_Date_EXISTS(BeginDate, EndDate) == 1)
             {
                 MessageBox.Show(this, Resources.AccountMonth, "ITS System Service", MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
