@@ -106,6 +106,7 @@ sealed class Session(TcpClient client)
             {
                 Host = Program.PgHost, Port = Program.PgPort, Username = user,
                 Password = TdsReader.LoginPassword(p), Enlist = false, CommandTimeout = 0,
+                Pooling = false, // one PostgreSQL connection per TDS session, with no pool cap of 100
             };
             if (database.Length > 0) cs.Database = database;
             pg = new NpgsqlConnection(cs.ConnectionString);
