@@ -361,7 +361,7 @@ namespace AccountSys
                 try
                 {
                     TreeNode tNode = treeView1.SelectedNode;
-                    treeView1.Nodes.Remove(tNode);
+                    tNode.Remove();
                 }
                 catch
                 {

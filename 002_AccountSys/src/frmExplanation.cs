@@ -333,7 +333,7 @@ namespace AccountSys
             this.ExplanationNO.Text = this.dataGridView1.CurrentRow.Cells[0].Value.ToString();
             // SelectedValue matches on CmdCode, so the grid's type column holds the code, not the
             // display name.
-            this.ExplanationType.SelectedValue = this.dataGridView1.CurrentRow.Cells[1].Value.ToString();
+            this.ExplanationType.SelectedValue = this.dataGridView1.CurrentRow.Cells[1].Value;
             this.ExplanationName1.Text = this.dataGridView1.CurrentRow.Cells[2].Value.ToString();
             this.ExplanationName2.Text = this.dataGridView1.CurrentRow.Cells[3].Value.ToString();
             this.ExplanationName3.Text = this.dataGridView1.CurrentRow.Cells[4].Value.ToString();

@@ -66,9 +66,9 @@ namespace AccountSys
             CreditGenNO.Text = myItemMasterInfo.creditGenNO.ToString();
             CreditName.Text = myItemMasterInfo.creditName.ToString();
             Tool_Size.Text = myItemMasterInfo.tool_Size.ToString();
-            Item_Type.SelectedValue = myItemMasterInfo.item_Type.ToString();
-            Stardard_Code.SelectedValue = myItemMasterInfo.stardard_Code.ToString();
-            Currency_Code.SelectedValue = myItemMasterInfo.currency_Code.ToString();
+            Item_Type.SelectedValue = myItemMasterInfo.item_Type;
+            Stardard_Code.SelectedValue = myItemMasterInfo.stardard_Code;
+            Currency_Code.SelectedValue = myItemMasterInfo.currency_Code;
             Price.Text = myItemMasterInfo.price.ToString();
             Address_Code.Text = myItemMasterInfo.address_Code.ToString();
             // The order type is shown the same way as in Data_Move: 1 and 2 map to their radio
@@ -509,7 +509,7 @@ namespace AccountSys
                     }
                     else
                     {
-                        Item_Type.SelectedValue = dataTable.Rows[0]["Item_Type"].ToString();
+                        Item_Type.SelectedValue = dataTable.Rows[0]["Item_Type"];
                     }
 
                     if (dataTable.Rows[0]["Stardard_Code"].ToString().Length == 0)
@@ -518,7 +518,7 @@ namespace AccountSys
                     }
                     else
                     {
-                        Stardard_Code.SelectedValue = dataTable.Rows[0]["Stardard_Code"].ToString();
+                        Stardard_Code.SelectedValue = dataTable.Rows[0]["Stardard_Code"];
                     }
 
                     if (dataTable.Rows[0]["Currency_Code"].ToString().Length == 0)
@@ -527,7 +527,7 @@ namespace AccountSys
                     }
                     else
                     {
-                        Currency_Code.SelectedValue = dataTable.Rows[0]["Currency_Code"].ToString();
+                        Currency_Code.SelectedValue = dataTable.Rows[0]["Currency_Code"];
                     }
 
                     Price.Text = dataTable.Rows[0]["Price"].ToString();
