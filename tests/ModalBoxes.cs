@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,22 +17,41 @@ namespace AccTests
     {
         public static int Answer(DialogResult answer, Action action)
         {
-            int shown = 0;
+            return Texts(answer, action).Length;
+        }
+
+        // The answerers in force, innermost last: only that one answers, so that each box counts
+        // for the action nearest to it.
+        private static readonly List<List<string>> answering = new List<List<string>>();
+
+        // The same, giving the text of each box answered.
+        public static string[] Texts(DialogResult answer, Action action)
+        {
+            List<string> shown = new List<string>();
+            answering.Add(shown);
             using (Timer timer = new Timer())
             {
                 timer.Interval = 50;
                 timer.Tick += delegate
                 {
+                    if (answering[answering.Count - 1] != shown) return;
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
                     {
-                        shown++;
+                        shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
                         box.DialogResult = answer;
                     }
                 };
                 timer.Start();
-                action();
+                try
+                {
+                    action();
+                }
+                finally
+                {
+                    answering.Remove(shown);
+                }
             }
-            return shown;
+            return shown.ToArray();
         }
     }
 }
