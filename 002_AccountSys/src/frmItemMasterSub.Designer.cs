@@ -224,6 +224,7 @@ namespace AccountSys
             this.Item_Number.FormattingEnabled = true;
             resources.ApplyResources(this.Item_Number, "Item_Number");
             this.Item_Number.Name = "Item_Number";
+            this.Item_Number.TextChanged += new System.EventHandler(this.Item_Number_TextChanged);
             this.Item_Number.SelectedIndexChanged += new System.EventHandler(this.Item_Number_TextChanged);
             // 
             // Item_Name_label
