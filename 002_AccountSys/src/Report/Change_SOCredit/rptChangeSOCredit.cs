@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using CrystalDecisions.CrystalReports.Engine;
 
 
@@ -25,56 +24,6 @@ namespace AccountSys.Report.Change_SOCredit
             set
             {
                 
-            }
-        }
-
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Section Section1
-        {
-            get
-            {
-                return this.ReportDefinition.Sections[0];
-            }
-        }
-
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Section Section2
-        {
-            get
-            {
-                return this.ReportDefinition.Sections[1];
-            }
-        }
-
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Section Section3
-        {
-            get
-            {
-                return this.ReportDefinition.Sections[2];
-            }
-        }
-
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Section Section4
-        {
-            get
-            {
-                return this.ReportDefinition.Sections[3];
-            }
-        }
-
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Section Section5
-        {
-            get
-            {
-                return this.ReportDefinition.Sections[4];
             }
         }
     }
