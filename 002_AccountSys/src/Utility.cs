@@ -1,11 +1,13 @@
+using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 
 namespace AccountSys
 {
     /// <summary>
-    /// The user32 calls the forms use to take "Close" off their system menu, and the number checks
-    /// of the text boxes.
+    /// The user32 calls the forms use to take "Close" off their system menu, the number checks of
+    /// the text boxes, and the title band drawing of the forms written beside the first ones.
     /// </summary>
     public static class Utility
     {
@@ -32,6 +34,23 @@ namespace AccountSys
         public static bool IsNumeric(string text)
         {
             return Regex.IsMatch(text, @"^([0-9]+\.?[0-9]*|\.[0-9]+)$");
+        }
+
+        /// <summary>
+        /// Draws the form's labels onto its title picture box, at their places relative to the box,
+        /// since a label cannot be seen through it; Title is hidden so that it shows only once.
+        /// </summary>
+        public static void DrawLabels(Form form, PictureBox box, PaintEventArgs e)
+        {
+            foreach (Control c in form.Controls)
+                if (c is Label)
+                {
+                    Label l = (Label)c;
+
+                    if (l.Name == "Title") l.Visible = false;
+
+                    e.Graphics.DrawString(l.Text, l.Font, new SolidBrush(l.ForeColor), l.Left - box.Left, l.Top - box.Top);
+                }
         }
 
         /// <summary>Digits only, e.g. "12"; "3.5", "-1" and "" are not.</summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Drawing;
 using System.Windows.Forms;
 using AccDAL;
 using AccountSys.Properties;
@@ -64,15 +63,7 @@ namespace AccountSys
 
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
-            foreach (Control c in Controls)
-                if (c is Label)
-                {
-                    Label l = (Label)c;
-
-                    if (l.Name == "Title") l.Visible = false;
-
-                    e.Graphics.DrawString(l.Text, l.Font, new SolidBrush(l.ForeColor), l.Left - pictureBox1.Left, l.Top - pictureBox1.Top);
-                }
+            Utility.DrawLabels(this, pictureBox1, e);
         }
 
         /// <summary>
