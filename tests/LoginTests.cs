@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using AccountSys;
@@ -13,17 +12,11 @@ namespace AccTests
     [Collection("Trial registry")]
     public class LoginTests
     {
-        private static T Field<T>(frmLogin login, string name)
-        {
-            return (T)typeof(frmLogin).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(login);
-        }
-
         private static int Login(frmLogin login, string user, string password)
         {
-            Field<TextBox>(login, "User").Text = user;
-            Field<TextBox>(login, "Password").Text = password;
-            MethodInfo click = typeof(frmLogin).GetMethod("cmdLogin_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-            return ModalBoxes.Answer(DialogResult.OK, () => click.Invoke(login, new object[] { login, EventArgs.Empty }));
+            Screens.Get<TextBox>(login, "User").Text = user;
+            Screens.Get<TextBox>(login, "Password").Text = password;
+            return Screens.Press(login, "cmdLogin_Click", DialogResult.OK).Length;
         }
 
         [Fact]
@@ -51,8 +44,8 @@ namespace AccTests
                 Assert.Equal(1, Login(login, "admin", "wrong"));
                 Assert.Empty(Application.OpenForms.OfType<frmMain>());
                 Assert.True(login.Visible);
-                Assert.Equal("admin", Field<TextBox>(login, "User").Text);
-                Assert.Equal("", Field<TextBox>(login, "Password").Text);
+                Assert.Equal("admin", Screens.Get<TextBox>(login, "User").Text);
+                Assert.Equal("", Screens.Get<TextBox>(login, "Password").Text);
             }
         }
 
@@ -64,7 +57,7 @@ namespace AccTests
                 login.Show();
                 Assert.Equal(1, Login(login, "nobody", "admin"));
                 Assert.Empty(Application.OpenForms.OfType<frmMain>());
-                Assert.Equal("", Field<TextBox>(login, "User").Text);
+                Assert.Equal("", Screens.Get<TextBox>(login, "User").Text);
             }
         }
 
@@ -75,7 +68,7 @@ namespace AccTests
             {
                 frmLogin login = new frmLogin();
                 login.Show();
-                ModalBoxes.Answer(DialogResult.Yes, () => Field<ComboBox>(login, "Language").SelectedIndex = 2);
+                ModalBoxes.Answer(DialogResult.Yes, () => Screens.Get<ComboBox>(login, "Language").SelectedIndex = 2);
                 XmlDocument config = new XmlDocument();
                 config.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
                 return login.IsDisposed + " " + ((XmlElement)config.SelectSingleNode("/configuration/appSettings/add[@key='Language']")).GetAttribute("value");

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using AccDAL;
 using AccModels;
@@ -13,27 +12,21 @@ namespace AccTests
     // number, then pick the found row; the pick fills what the lookup hands to its caller.
     public class LookupTests
     {
-        private static T Field<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         // Clicks a button's handler; no message box may show.
         private static void Click(Form form, string handler)
         {
-            MethodInfo click = form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
-            Assert.Equal(0, ModalBoxes.Answer(DialogResult.OK, () => click.Invoke(form, new object[] { form, EventArgs.Empty })));
+            Assert.Empty(Screens.Press(form, handler, DialogResult.OK));
         }
 
         // Searches for number, expects the one row, and picks it.
         private static void SearchAndPick(Form form, string numberBox, string number)
         {
             form.Show();
-            Field<TextBox>(form, numberBox).Text = number;
+            Screens.Get<TextBox>(form, numberBox).Text = number;
             Click(form, "cmdQuery_Click");
-            DataGridView grid = Field<DataGridView>(form, "dataGridView1");
+            DataGridView grid = Screens.Get<DataGridView>(form, "dataGridView1");
             Assert.Equal(1, grid.Rows.Count);
-            Assert.Equal("1", Field<TextBox>(form, "Sum").Text);
+            Assert.Equal("1", Screens.Get<TextBox>(form, "Sum").Text);
             grid.CurrentCell = grid.Rows[0].Cells[0];
             Click(form, "cmdOK_Click");
             Assert.Equal(DialogResult.OK, form.DialogResult);

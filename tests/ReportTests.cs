@@ -68,7 +68,7 @@ namespace AccTests
         private static DataTable Shown(Form form)
         {
             typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
-            CrystalReportViewer viewer = (CrystalReportViewer)form.GetType().GetField("crystalReportViewer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            CrystalReportViewer viewer = Screens.Get<CrystalReportViewer>(form, "crystalReportViewer1");
             return ((ReportDocument)viewer.ReportSource).DataSource;
         }
 
@@ -89,8 +89,7 @@ namespace AccTests
                 bar.currencyID = USD;
                 bar.typeNumber = 1;
                 bar.formID = (int)EnumFormID.FrmVoucherCFSheet;
-                typeof(frmPrograssBar).GetMethod("backgroundWorker1_DoWork", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(bar, new object[] { bar, new DoWorkEventArgs(null) });
+                Screens.Press(bar, "backgroundWorker1_DoWork", DialogResult.OK, new DoWorkEventArgs(null));
                 sheet.FormName = "Cash flow";
                 sheet.CurrencyID = "USD";
                 sheet.BeginDate = bar.beginDate;

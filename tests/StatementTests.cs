@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Reflection;
+using System.Windows.Forms;
 using AccDAL;
 using AccountSys.Account;
 using Xunit;
@@ -73,8 +73,7 @@ namespace AccTests
                 bar.typeNumber = 1;
                 bar.languageID = SQLHelper.AcLanguage();
                 bar.formID = (int)form;
-                typeof(frmPrograssBar).GetMethod("backgroundWorker1_DoWork", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(bar, new object[] { bar, new DoWorkEventArgs(null) });
+                Screens.Press(bar, "backgroundWorker1_DoWork", DialogResult.OK, new DoWorkEventArgs(null));
                 return bar.dataGrid;
             }
         }
