@@ -210,21 +210,25 @@ namespace AccDAL
         public string Customer_Name(string Company_Code)
         {
             string retValue = null;
-            SqlConnection cn = new SqlConnection();    
-            cn.ConnectionString = SQLHelper.connectionString();
-            cn.Open();
-            SqlCommand myCommand = new SqlCommand(SQL_CUSTOMER_COMPANYCODE, cn);
-            myCommand.CommandTimeout = 900;
-            // 参数
-            myCommand.Parameters.Add("@Company_Code", SqlDbType.NVarChar, 50);
-
-            myCommand.Parameters["@Company_Code"].Value = Company_Code;
-            SqlDataReader myReader = myCommand.ExecuteReader();
-            // Reads column index 1 of "SELECT *", which depends on the table's column order. With
-            // several matching rows the last one wins, and the result stays null when none match.
-            while (myReader.Read())
+            using (SqlConnection cn = new SqlConnection())
             {
-                retValue = myReader[1].ToString();
+                cn.ConnectionString = SQLHelper.connectionString();
+                cn.Open();
+                SqlCommand myCommand = new SqlCommand(SQL_CUSTOMER_COMPANYCODE, cn);
+                myCommand.CommandTimeout = 900;
+                // 参数
+                myCommand.Parameters.Add("@Company_Code", SqlDbType.NVarChar, 50);
+
+                myCommand.Parameters["@Company_Code"].Value = Company_Code;
+                using (SqlDataReader myReader = myCommand.ExecuteReader())
+                {
+                    // Reads column index 1 of "SELECT *", which depends on the table's column order. With
+                    // several matching rows the last one wins, and the result stays null when none match.
+                    while (myReader.Read())
+                    {
+                        retValue = myReader[1].ToString();
+                    }
+                }
             }
             return retValue;
         }    
