@@ -51,7 +51,7 @@ namespace AccDAL
             cmd.CommandTimeout = 900;
             cmd.Parameters.Add("@BalanceID", SqlDbType.Int);
             cmd.Parameters["@BalanceID"].Value = BalanceID;
-            SqlDataReader rdr = cmd.ExecuteReader();
+            SqlDataReader rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             return rdr;
         }
         public DataTable Balance_Detail_Select(int BalanceID)
