@@ -346,7 +346,7 @@ namespace AccDAL
 
             myCmd.Parameters.Add("@CFTypeID", SqlDbType.Int);
             myCmd.Parameters["@CFTypeID"].Value = CFTypeID;
-            SqlDataReader myDataReader = myCmd.ExecuteReader();
+            SqlDataReader myDataReader = myCmd.ExecuteReader(CommandBehavior.CloseConnection);
             return myDataReader;
 
         }
@@ -367,7 +367,7 @@ namespace AccDAL
 
             myCmd.Parameters.Add("@CFID", SqlDbType.Int);
             myCmd.Parameters["@CFID"].Value = CFID;
-            SqlDataReader myDataReader = myCmd.ExecuteReader();
+            SqlDataReader myDataReader = myCmd.ExecuteReader(CommandBehavior.CloseConnection);
             return myDataReader;
 
         }
@@ -432,7 +432,7 @@ namespace AccDAL
 
             DataTable myDataTable = new DataTable();
             myData.Fill(myDataTable);
-            string CFName = myDataTable.Rows[0][1].ToString();
+            string CFName = myDataTable.Rows.Count > 0 ? myDataTable.Rows[0][1].ToString() : "";
 
             return CFName;
         }
