@@ -322,6 +322,8 @@ namespace AccDAL{
 				result=Convert.ToInt32(sqlcmd.ExecuteScalar());			
 			}catch{
 				result=0;
+			}finally{
+				SQLcon.Close();
 			}
 			return result; 
 		}
@@ -336,6 +338,8 @@ namespace AccDAL{
 				result=Convert.ToInt32(sqlcmd.ExecuteScalar());			
 			}catch{
 				result=0;
+			}finally{
+				SQLcon.Close();
 			}
 			// MAX over an empty table yields NULL. Convert.ToInt32 rejects DBNull, the catch turns
 			// that into 0, and the first SystemID is 1. Otherwise the result is the current
