@@ -712,6 +712,8 @@ namespace AccDAL
             {
                 name = sqldr[2].ToString();
             }
+            sqldr.Close();
+            sqlcon.Close();
             return name;
         }
 
@@ -734,6 +736,8 @@ namespace AccDAL
             {
                 name = sqldr[1].ToString();
             }
+            sqldr.Close();
+            sqlcon.Close();
             return name;
         }
 
@@ -755,6 +759,8 @@ namespace AccDAL
             {
                 name = sqldr[1].ToString();
             }
+            sqldr.Close();
+            sqlcon.Close();
             return name;
         }
 
@@ -767,7 +773,7 @@ namespace AccDAL
             if (sqlcon.State == ConnectionState.Closed) { sqlcon.Open(); }
             SqlCommand cmd = new SqlCommand(SQL_MAIN_SELECT, sqlcon);
             cmd.CommandTimeout = 900;
-            SqlDataReader sqldr = cmd.ExecuteReader();
+            SqlDataReader sqldr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             return sqldr;
         }
 
@@ -781,7 +787,7 @@ namespace AccDAL
             cmd.CommandTimeout = 900;
             cmd.Parameters.Add("@CreditNO", SqlDbType.NVarChar, 10);
             cmd.Parameters["@CreditNO"].Value = CreditNO;
-            SqlDataReader sqldr = cmd.ExecuteReader();
+            SqlDataReader sqldr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             return sqldr;
         }
 
@@ -885,7 +891,7 @@ namespace AccDAL
             cmd.Parameters.Add("@CreditNO", SqlDbType.NVarChar, 10);
             cmd.Parameters["@CreditGenNO"].Value = CreditGenNO;
             cmd.Parameters["@CreditNO"].Value = CreditNO;
-            SqlDataReader sqldr = cmd.ExecuteReader();
+            SqlDataReader sqldr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             return sqldr;
         }
         #endregion
