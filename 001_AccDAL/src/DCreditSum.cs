@@ -155,9 +155,8 @@ namespace AccDAL
 
         /// <summary>
         /// Throws IndexOutOfRange when no line has this CreditGenNO, because row 0 is read without
-        /// a check. A DBNull MainBalance comes back as an empty string. The parameter is limited to
-        /// 10 characters, while other methods send CreditGenNO as 20 or 50, so a longer value is
-        /// truncated before matching.
+        /// a check. A DBNull MainBalance comes back as an empty string. The parameter size follows
+        /// the length of the value passed.
         /// </summary>
         public String CreditSum_Balance(String CreditGenNO)
         {
@@ -167,7 +166,7 @@ namespace AccDAL
             SqlDataAdapter da = new SqlDataAdapter();
             da.SelectCommand = new SqlCommand(SQL_CreditSum_CreditGenNO, this.con);
             da.SelectCommand.CommandTimeout = 900;
-            da.SelectCommand.Parameters.Add("@CreditGenNO", SqlDbType.NVarChar, 10);
+            da.SelectCommand.Parameters.Add("@CreditGenNO", SqlDbType.NVarChar);
             da.SelectCommand.Parameters["@CreditGenNO"].Value = CreditGenNO;
             DataTable dt = new DataTable();
             da.Fill(dt);
