@@ -189,8 +189,8 @@ namespace AccDAL
         {
             // Uses its own connection rather than the shared field, because the returned reader
             // still needs it open. A later call on this class closes the shared connection, which
-            // would cut off a reader built on it. The caller must dispose the reader, and nothing
-            // here closes this connection.
+            // would cut off a reader built on it. The caller must dispose the reader, which also
+            // closes this connection.
             SqlConnection conmain = new SqlConnection();
 
             conmain.ConnectionString = SQLHelper.connectionString();
@@ -201,7 +201,7 @@ namespace AccDAL
             cmd.Parameters["@IncomeID"].Value = IncomeID;
 
             SqlDataReader dr;
-            dr = cmd.ExecuteReader();
+            dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             return dr;
         }
 
