@@ -429,19 +429,26 @@ namespace AccDAL
             SqlConnection myConnection = new SqlConnection();
             myConnection.ConnectionString = SQLHelper.connectionString();
             myConnection.Open();
-
-            SqlCommand cmd = new SqlCommand(SQL_ITEM_ITEMNUMBER, myConnection);
-            cmd.CommandTimeout = 900;
-            cmd.Parameters.Add("@Item_Number", SqlDbType.NVarChar, 50);
-
-            cmd.Parameters["@Item_Number"].Value = ItemNumber;
-
-            SqlDataReader myReader = cmd.ExecuteReader();
-            while (myReader.Read())
+            try
             {
-                // Column 1 of SELECT * is taken as the name, so this depends on the physical
-                // column order of sysItemMaster. If several rows match, the last one read wins.
-                strItemName = myReader[1].ToString();
+                SqlCommand cmd = new SqlCommand(SQL_ITEM_ITEMNUMBER, myConnection);
+                cmd.CommandTimeout = 900;
+                cmd.Parameters.Add("@Item_Number", SqlDbType.NVarChar, 50);
+
+                cmd.Parameters["@Item_Number"].Value = ItemNumber;
+
+                SqlDataReader myReader = cmd.ExecuteReader();
+                while (myReader.Read())
+                {
+                    // Column 1 of SELECT * is taken as the name, so this depends on the physical
+                    // column order of sysItemMaster. If several rows match, the last one read wins.
+                    strItemName = myReader[1].ToString();
+                }
+                myReader.Close();
+            }
+            finally
+            {
+                myConnection.Close();
             }
 
             return strItemName;
@@ -457,19 +464,26 @@ namespace AccDAL
             SqlConnection myConnection = new SqlConnection();
             myConnection.ConnectionString = SQLHelper.connectionString();
             myConnection.Open();
-
-            SqlCommand cmd = new SqlCommand(SQL_ITEM_ITEMNUMBER, myConnection);
-            cmd.CommandTimeout = 900;
-            cmd.Parameters.Add("@Item_Number", SqlDbType.NVarChar, 50);
-
-            cmd.Parameters["@Item_Number"].Value = ItemNumber;
-
-            SqlDataReader myReader = cmd.ExecuteReader();
-            while (myReader.Read())
+            try
             {
-                // Column 7 of SELECT * is read as the price, so reordering the table columns
-                // changes what is returned. A null price would make Convert.ToDecimal fail.
-                decPrice = Convert.ToDecimal(myReader[7]);
+                SqlCommand cmd = new SqlCommand(SQL_ITEM_ITEMNUMBER, myConnection);
+                cmd.CommandTimeout = 900;
+                cmd.Parameters.Add("@Item_Number", SqlDbType.NVarChar, 50);
+
+                cmd.Parameters["@Item_Number"].Value = ItemNumber;
+
+                SqlDataReader myReader = cmd.ExecuteReader();
+                while (myReader.Read())
+                {
+                    // Column 7 of SELECT * is read as the price, so reordering the table columns
+                    // changes what is returned. A null price would make Convert.ToDecimal fail.
+                    decPrice = Convert.ToDecimal(myReader[7]);
+                }
+                myReader.Close();
+            }
+            finally
+            {
+                myConnection.Close();
             }
 
             return decPrice;
