@@ -43,6 +43,11 @@ namespace AccDAL
             {
                 j = 0;
             }
+            finally
+            {
+                cmd.Dispose();
+                con.Close();
+            }
             return j;
         }
         #endregion
@@ -56,7 +61,16 @@ namespace AccDAL
             MyData.SelectCommand = new SqlCommand(SQL_MENU_SELECT, con);
             MyData.SelectCommand.CommandTimeout = 900;
             DataTable MyTable = new DataTable();
-            MyData.Fill(MyTable);
+            try
+            {
+                MyData.Fill(MyTable);
+            }
+            finally
+            {
+                MyData.SelectCommand.Dispose();
+                MyData.Dispose();
+                con.Close();
+            }
 
             return MyTable;
         }
@@ -74,7 +88,16 @@ namespace AccDAL
             MyData.SelectCommand.Parameters.Add("@MenuItem", SqlDbType.Int);
             MyData.SelectCommand.Parameters["@MenuItem"].Value = MenuItem;
             DataTable MyTable = new DataTable();
-            MyData.Fill(MyTable);
+            try
+            {
+                MyData.Fill(MyTable);
+            }
+            finally
+            {
+                MyData.SelectCommand.Dispose();
+                MyData.Dispose();
+                con.Close();
+            }
             // Throws IndexOutOfRangeException when no menu item matches, since row 0 does not
             // exist.
             string MenuItemName = MyTable.Rows[0][0].ToString();
