@@ -581,11 +581,11 @@ namespace AccDAL
             string SQL = "SELECT POID,State,PONO,LineNumber,Supplier AS SupplierCode,Supplier,ShipDate,PaymentID,ItemNumber,ItemName,CurrencyID,Price,Quantity,(Quantity-Balance) AS ShipQty,Balance,Amount FROM V_Purchase WHERE ShipDate Between @BeginDate AND @EndDate";
             if (PONO1.Length != 0 && PONO2.Length == 0)
             {
-                SQL = SQL + " AND PONO > @PONO1";
+                SQL = SQL + " AND PONO >= @PONO1";
             }
             if (PONO1.Length == 0 && PONO2.Length != 0)
             {
-                SQL = SQL + " AND PONO < @PONO2";
+                SQL = SQL + " AND PONO <= @PONO2";
             }
             if (PONO1.Length != 0 && PONO2.Length != 0)
             { 
