@@ -31,7 +31,14 @@ namespace AccDAL
             myda.SelectCommand = new SqlCommand(SQL_POParameter_SELECT, con);
             myda.SelectCommand.CommandTimeout = 900;
             DataTable tab = new DataTable();
-            myda.Fill(tab);
+            try
+            {
+                myda.Fill(tab);
+            }
+            finally
+            {
+                con.Close();
+            }
             return tab;
         }
         public DataTable POParameter_Select_ItemMaster(string Item_Number)
@@ -73,7 +80,14 @@ namespace AccDAL
             com.Parameters.Add("@CreditGenNO", SqlDbType.NVarChar, 50);
             com.Parameters["@Item_Number"].Value = Item_Number;
             com.Parameters["@CreditGenNO"].Value = CreditGenNO;
-            com.ExecuteNonQuery();
+            try
+            {
+                com.ExecuteNonQuery();
+            }
+            finally
+            {
+                con.Close();
+            }
         }
         public void POParameter_Delete(string Item_Number)
         {
