@@ -30,7 +30,14 @@ namespace AccDAL
             da.SelectCommand.CommandTimeout = 900;
 
             DataTable dtb = new DataTable();
-            da.Fill(dtb);
+            try
+            {
+                da.Fill(dtb);
+            }
+            finally
+            {
+                con.Close();
+            }
             return dtb;
         }
 
@@ -53,7 +60,14 @@ namespace AccDAL
             da.SelectCommand.Parameters["@InvoiceNO"].Value = InvoiceNO;
 
             DataTable dtb = new DataTable();
-            da.Fill(dtb);
+            try
+            {
+                da.Fill(dtb);
+            }
+            finally
+            {
+                con.Close();
+            }
             return dtb;
         }
         #endregion
