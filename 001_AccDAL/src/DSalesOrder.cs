@@ -777,24 +777,24 @@ namespace AccDAL
             ndr["ReturnAmountCurrency"] = ndt.Compute("SUM(ReturnAmountCurrency)", "1=1");
             ndr["BalanceAmount"] = ndt.Compute("SUM(BalanceAmount)", "1=1");
             ndr["BalanceAmountCurrency"] = ndt.Compute("SUM(BalanceAmountCurrency)", "1=1");
-            // The aging bucket totals are summed over dt, the full procedure result before
-            // filtering, while the amount totals above are summed over the filtered rows.
-            ndr["CurrencyMonth1"] = dt.Compute("SUM(CurrencyMonth1)","1=1");
-            ndr["CurrencyMonth2"] = dt.Compute("SUM(CurrencyMonth2)", "1=1");
-            ndr["OneMonth1"] = dt.Compute("SUM(OneMonth1)", "1=1");
-            ndr["OneMonth2"] = dt.Compute("SUM(OneMonth2)", "1=1");
-            ndr["TwoMonth1"] = dt.Compute("SUM(TwoMonth1)", "1=1");
-            ndr["TwoMonth2"] = dt.Compute("SUM(TwoMonth2)", "1=1");
-            ndr["ThreeMonth1"] = dt.Compute("SUM(ThreeMonth1)", "1=1");
-            ndr["ThreeMonth2"] = dt.Compute("SUM(ThreeMonth2)", "1=1");
-            ndr["FourMonth1"] = dt.Compute("SUM(FourMonth1)", "1=1");
-            ndr["FourMonth2"] = dt.Compute("SUM(FourMonth2)", "1=1");
-            ndr["FiveMonth1"] = dt.Compute("SUM(FiveMonth1)", "1=1");
-            ndr["FiveMonth2"] = dt.Compute("SUM(FiveMonth2)", "1=1");
-            ndr["SixMonth1"] = dt.Compute("SUM(SixMonth1)", "1=1");
-            ndr["SixMonth2"] = dt.Compute("SUM(SixMonth2)", "1=1");
-            ndr["LastMonth1"] = dt.Compute("SUM(LastMonth1)", "1=1");
-            ndr["LastMonth2"] = dt.Compute("SUM(LastMonth2)", "1=1");
+            // The aging bucket totals are summed over ndt, the filtered rows, like the amount
+            // totals above.
+            ndr["CurrencyMonth1"] = ndt.Compute("SUM(CurrencyMonth1)","1=1");
+            ndr["CurrencyMonth2"] = ndt.Compute("SUM(CurrencyMonth2)", "1=1");
+            ndr["OneMonth1"] = ndt.Compute("SUM(OneMonth1)", "1=1");
+            ndr["OneMonth2"] = ndt.Compute("SUM(OneMonth2)", "1=1");
+            ndr["TwoMonth1"] = ndt.Compute("SUM(TwoMonth1)", "1=1");
+            ndr["TwoMonth2"] = ndt.Compute("SUM(TwoMonth2)", "1=1");
+            ndr["ThreeMonth1"] = ndt.Compute("SUM(ThreeMonth1)", "1=1");
+            ndr["ThreeMonth2"] = ndt.Compute("SUM(ThreeMonth2)", "1=1");
+            ndr["FourMonth1"] = ndt.Compute("SUM(FourMonth1)", "1=1");
+            ndr["FourMonth2"] = ndt.Compute("SUM(FourMonth2)", "1=1");
+            ndr["FiveMonth1"] = ndt.Compute("SUM(FiveMonth1)", "1=1");
+            ndr["FiveMonth2"] = ndt.Compute("SUM(FiveMonth2)", "1=1");
+            ndr["SixMonth1"] = ndt.Compute("SUM(SixMonth1)", "1=1");
+            ndr["SixMonth2"] = ndt.Compute("SUM(SixMonth2)", "1=1");
+            ndr["LastMonth1"] = ndt.Compute("SUM(LastMonth1)", "1=1");
+            ndr["LastMonth2"] = ndt.Compute("SUM(LastMonth2)", "1=1");
             ndt.Rows.Add(ndr);
 
             return ndt;
