@@ -17,6 +17,7 @@ namespace AccDAL
         string SQL_VOUCHERMST_GETVOUCHERID = "SELECT MAX(VoucherID) AS VoucherID FROM FVoucherMST";
         string SQL_VOUCHERMST_GETVOUCHERNO = "SELECT dbo.GetVoucherNO(@Year)";
         string SQL_VOUCHERMST_VOUCHERID = "SELECT VoucherID FROM FVoucherMST WHERE VoucherID=@VoucherID";
+        string SQL_VOUCHERMST_VOUCHERNO_EXISTS = "SELECT VoucherID FROM FVoucherMST WHERE VoucherType=@VoucherType AND VoucherNO=@VoucherNO AND SysYear=@Year AND Period=@Month";
         string SQL_VOUCHERMST_INSERT = "INSERT INTO FVoucherMST(VoucherID,VoucherType,VoucherNO,DetailNum,SysYear,Period,CompanyID,AccountDate,InputDate,InputUser,EditDate,ExplanationType,ExplanationName,DepartmentID,State) VALUES(@VoucherID,@VoucherType,@VoucherNO,@DetailNum,@SysYear,@Period,@CompanyID,@AccountDate,@InputDate,@InputUser,@EditDate,@ExplanationType,@ExplanationName,@DepartmentID,@State)";
         string SQL_VOUCHERMST_UPDATE = "UPDATE FVoucherMST SET VoucherType=@VoucherType,VoucherNO=@VoucherNO,DetailNum=@DetailNum,SysYear=@SysYear,Period=@Period, CompanyID=@CompanyID,AccountDate=@AccountDate,EditDate=@EditDate,EditUser=@EditUser,ExplanationType=@ExplanationType,ExplanationName=@ExplanationName,DepartmentID=@DepartmentID WHERE VoucherID=@VoucherID";
         string SQL_VOUCHERMST_DELETE = "DELETE FROM FVoucherMST WHERE VoucherID=@VoucherID";
@@ -302,7 +303,7 @@ namespace AccDAL
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
             con.Open();
-            SqlCommand cmd = new SqlCommand(SQL_VOUCHERMST_GETVOUCHERNO, con);
+            SqlCommand cmd = new SqlCommand(SQL_VOUCHERMST_VOUCHERNO_EXISTS, con);
             cmd.CommandTimeout = 900;
             cmd.Parameters.Add("@VoucherType", SqlDbType.Int);
             cmd.Parameters.Add("@VoucherNO", SqlDbType.NVarChar, 8);
