@@ -66,7 +66,14 @@ namespace AccDAL
             cmd.Parameters.Add("@isCheck", SqlDbType.Bit);
             cmd.Parameters["@InputDate"].Value = InputDate;
             cmd.Parameters["@isCheck"].Value = isCheck;
-            cmd.ExecuteNonQuery();
+            try
+            {
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                con.Close();
+            }
         }
 
         /// <summary>
