@@ -441,10 +441,18 @@ namespace AccDAL
             dtrow["DebitAmount"] = dt.Compute("SUM(DebitAmount)", "1=1");
             dtrow["LenderAmount"] = dt.Compute("SUM(LenderAmount)", "1=1");
             // The total row gets a VoucherID one higher than any real row, so sorting by VoucherID
-            // puts it last. On an empty result, MAX gives DBNull and Convert.ToInt32 throws.
-            dtrow["VoucherID"] = Convert.ToInt32(dt.Compute("MAX(VoucherID)", "1=1")) + 1;
+            // puts it last. On an empty result, MAX gives DBNull and the total row gets VoucherID 1.
+            dtrow["VoucherID"] = ToInt32OrZero(dt.Compute("MAX(VoucherID)", "1=1")) + 1;
             dt.Rows.Add(dtrow);
             return dt;
+        }
+        private static int ToInt32OrZero(object value)
+        {
+            return value == DBNull.Value ? 0 : Convert.ToInt32(value);
+        }
+        private static double ToDoubleOrZero(object value)
+        {
+            return value == DBNull.Value ? 0 : Convert.ToDouble(value);
         }
         /// <summary>
         /// 科目明细账（按会计月）
@@ -482,8 +490,8 @@ namespace AccDAL
             dtrow["DebitAmount"] = dt.Compute("SUM(DebitAmount)", "1=1");
             dtrow["LenderAmount"] = dt.Compute("SUM(LenderAmount)", "1=1");
             // This is MAX+1 so the total row sorts after the detail rows under the view sort on
-            // VoucherID. An empty result throws here.
-            dtrow["VoucherID"] = Convert.ToInt32(dt.Compute("MAX(VoucherID)", "1=1")) + 1;
+            // VoucherID. An empty result gives the total row VoucherID 1.
+            dtrow["VoucherID"] = ToInt32OrZero(dt.Compute("MAX(VoucherID)", "1=1")) + 1;
             dt.Rows.Add(dtrow);
             DataView dv = dt.DefaultView;
             dv.Sort = "VoucherID,AccountDate ASC";
@@ -530,7 +538,7 @@ namespace AccDAL
             dtrow["BalanceSum"] = dt.Compute("MAX(BalanceSum)", "1=1");
             // The same MAX+1 rule applies so the total row sorts last. BalanceSum takes the
             // largest running balance, not a sum of the rows.
-            dtrow["VoucherID"] = Convert.ToInt32(dt.Compute("MAX(VoucherID)", "1=1")) + 1;
+            dtrow["VoucherID"] = ToInt32OrZero(dt.Compute("MAX(VoucherID)", "1=1")) + 1;
             dt.Rows.Add(dtrow);
             DataView dv = dt.DefaultView;
             dv.Sort = "VoucherID,AccountDate ASC";
@@ -572,9 +580,9 @@ namespace AccDAL
             try
             {
                 // The result is type 1 amounts minus type 2 amounts. If either type has no rows,
-                // SUM gives DBNull, the conversion throws, and the result falls back to 0. That
+                // SUM gives DBNull and that type counts as 0. That
                 // single value is then written to every row.
-                SumNO1 = Convert.ToDouble(dt.Compute("SUM(AmountNO)", "IncomeType=1")) - Convert.ToDouble(dt.Compute("SUM(AmountNO)", "IncomeType=2"));
+                SumNO1 = ToDoubleOrZero(dt.Compute("SUM(AmountNO)", "IncomeType=1")) - ToDoubleOrZero(dt.Compute("SUM(AmountNO)", "IncomeType=2"));
             }
             catch
             {
