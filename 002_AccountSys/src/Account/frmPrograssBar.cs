@@ -725,6 +725,10 @@ namespace AccountSys.Account
                 }
             }
             catch { }
+            finally
+            {
+                con.Close();
+            }
         }
         /// <summary>
         /// Raised on the thread that started the worker, here the UI thread, so the form can set
