@@ -139,6 +139,10 @@ namespace AccountSys.Invoice
                 catch
                 {   //do nothing
                 }
+                finally
+                {
+                    reader.Close();
+                }
             }
 
         }
