@@ -293,6 +293,10 @@ namespace AccountSys.Invoice
                 {
                     this.SupplierName.Text = "";
                 }
+                finally
+                {
+                    myData.Close();
+                }
             }
         }
 
