@@ -156,8 +156,8 @@ namespace AccountSys.Report.CFSheet
                         }
 
                         // After the loop, i equals myMonthCount. The slots from index myMonthCount
-                        // + 2 through 12 get empty formula text, so they show nothing.
-                        for (j = i + 1; j < 12; j++)
+                        // through 12 get empty formula text, so they show nothing.
+                        for (j = i - 1; j < 12; j++)
                         {
                             myCFSheet.DataDefinition.FormulaFields["myField" + (j + 1).ToString()].Text = "";
                             myCFSheet.DataDefinition.FormulaFields["myParaField" + (j + 1).ToString()].Text = "";
@@ -193,7 +193,7 @@ namespace AccountSys.Report.CFSheet
                             BeginDate = BeginDate.AddMonths(1);
                         }
 
-                        for (j = i + 1; j < 12; j++)
+                        for (j = i - 1; j < 12; j++)
                         {
                             myCFSheet.DataDefinition.FormulaFields["myField" + (j + 1).ToString()].Text = "";
                             myCFSheet.DataDefinition.FormulaFields["myParaField" + (j + 1).ToString()].Text = "";
@@ -229,7 +229,7 @@ namespace AccountSys.Report.CFSheet
                             BeginDate = BeginDate.AddMonths(1);
                         }
 
-                        for (j = i + 1; j < 12; j++)
+                        for (j = i - 1; j < 12; j++)
                         {
                             myCFSheet.DataDefinition.FormulaFields["myField" + (j + 1).ToString()].Text = "";
                             myCFSheet.DataDefinition.FormulaFields["myParaField" + (j + 1).ToString()].Text = "";
@@ -271,7 +271,7 @@ namespace AccountSys.Report.CFSheet
 
                         // Unlike the 12-slot layouts, clearing stops at myField7, the last slot
                         // these layouts name.
-                        for (j = i + 1; j < 7; j++)
+                        for (j = i - 1; j < 7; j++)
                         {
                             myCFSheet.DataDefinition.FormulaFields["myField" + (j + 1).ToString()].Text = "";
                             myCFSheet.DataDefinition.FormulaFields["myParaField" + (j + 1).ToString()].Text = "";
@@ -307,7 +307,7 @@ namespace AccountSys.Report.CFSheet
                             BeginDate = BeginDate.AddMonths(1);
                         }
 
-                        for (j = i + 1; j < 7; j++)
+                        for (j = i - 1; j < 7; j++)
                         {
                             myCFSheet.DataDefinition.FormulaFields["myField" + (j + 1).ToString()].Text = "";
                             myCFSheet.DataDefinition.FormulaFields["myParaField" + (j + 1).ToString()].Text = "";
@@ -343,7 +343,7 @@ namespace AccountSys.Report.CFSheet
                             BeginDate = BeginDate.AddMonths(1);
                         }
 
-                        for (j = i + 1; j < 7; j++)
+                        for (j = i - 1; j < 7; j++)
                         {
                             myCFSheet.DataDefinition.FormulaFields["myField" + (j + 1).ToString()].Text = "";
                             myCFSheet.DataDefinition.FormulaFields["myParaField" + (j + 1).ToString()].Text = "";
