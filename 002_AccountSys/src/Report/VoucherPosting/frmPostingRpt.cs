@@ -96,17 +96,15 @@ namespace AccountSys.Report.VoucherPosting
             rptPosting myReport2 = new rptPosting();
             rptPostingja_JP myReport3 = new rptPostingja_JP();
 
-            if (SQLHelper.AcLanguage() == 1)
+            myReport1.Dispose();
+            myReport2.Dispose();
+            myReport3.Dispose();
+
+            IDisposable shownReport = crystalReportViewer1.ReportSource as IDisposable;
+            crystalReportViewer1.ReportSource = null;
+            if (shownReport != null)
             {
-                myReport1.Dispose();
-            }
-            else if (SQLHelper.AcLanguage() == 2)
-            {
-                myReport2.Dispose();
-            }
-            else
-            {
-                myReport3.Dispose();
+                shownReport.Dispose();
             }
         }
         #endregion
