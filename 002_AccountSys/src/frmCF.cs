@@ -271,7 +271,9 @@ namespace AccountSys
                 // Whether a row with this CFID already exists decides the path: operation 2
                 // updates it in place, and operation 1 inserts it as a new row.
                 dr = myDCF.CF_Exists_CFID(Convert.ToInt32( CFID.Text));
-                if (dr.Read())
+                bool cfExists = dr.Read();
+                dr.Close();
+                if (cfExists)
                 {
                     myDCF.CF_Opertion(myCFMainInfo, 2);
                     // Only the type node whose Tag matches the chosen type is touched. The label
@@ -343,6 +345,12 @@ namespace AccountSys
             if (!myDRights.Right_SubMenuItem(Properties.Settings.Default.UserNo, Convert.ToInt32(this.Tag), Convert.ToInt32(cmdDelete.Tag), this)) return;
             if ( CFNO.Text.Length == 0)  return;
             string CFNoTemp = CFNO.Text.ToString();
+            int iCFIDTemp;
+            if (int.TryParse(CFID.Text, out iCFIDTemp))
+            {
+                DataTable myCFTable = myDCF.CF_SELECT_CFID(iCFIDTemp);
+                if (myCFTable.Rows.Count > 0) CFNoTemp = myCFTable.Rows[0]["CFNO"].ToString();
+            }
 
             if (myDCF.CF_VOUCHERDLT_Exists(CFNoTemp ) != 0)
             {
