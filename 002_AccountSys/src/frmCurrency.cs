@@ -315,8 +315,10 @@ namespace AccountSys
                     // Whether the line already exists decides between update (2) and insert (1),
                     // so a number taken at 208 is inserted.
                     SqlDataReader dr = myDCurrency.Currency_LineNumber_Exists(iLineNumber);
+                    bool bExists = dr.Read();
+                    dr.Close();
 
-                    if (dr.Read())
+                    if (bExists)
                     {
                         myDCurrency.Currency_Opertion(iCurrencyID1,
                                                     iCurrencyID2,
@@ -349,8 +351,10 @@ namespace AccountSys
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, "Contoso Finance",
+                  MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
