@@ -405,9 +405,9 @@ namespace AccountSys
                 string str2 = this.ExplanationName1.Text.ToString();
                 string str3 = this.ExplanationName2.Text.ToString();
                 string str4 = this.ExplanationName3.Text.ToString();
-                // num is an int, so num.ToString() is never empty. An unselected type reaches this
-                // point as 0 and does not stop the save.
-                if (((string.IsNullOrEmpty(str) || string.IsNullOrEmpty(num.ToString())) || string.IsNullOrEmpty(str2)) || (string.IsNullOrEmpty(str3) || string.IsNullOrEmpty(str4)))
+                // An unselected type reaches this point as 0, so the selection itself is tested
+                // rather than num.
+                if (((string.IsNullOrEmpty(str) || (this.ExplanationType.SelectedValue == null)) || string.IsNullOrEmpty(str2)) || (string.IsNullOrEmpty(str3) || string.IsNullOrEmpty(str4)))
                 {
                     MessageBox.Show(this, Properties.Resources.INPUT, "ITS System Service", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
