@@ -250,7 +250,13 @@ namespace AccountSys
                 myItemMasterInfo.currency_Code = Convert.ToInt32(Currency_Code.SelectedValue);
 
             // Price_TextChanged clears any text that Utility.IsNumeric rejects. An empty Price
-            // still reaches this conversion.
+            // is refused here before the conversion.
+            if (Price.Text.Length == 0)
+            {
+                MessageBox.Show(this, Resources.INPUT, "ITS System Service", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                Price.Focus();
+                return;
+            }
             myItemMasterInfo.price = Convert.ToDouble(Price.Text);
             myItemMasterInfo.address_Code = Address_Code.Text.ToString();
             myItemMasterInfo.remark = Remark.Text.ToString();
@@ -299,8 +305,11 @@ namespace AccountSys
                 }
                 m_Form.Load_Info();
                 // Once the item is saved it exists, so the number is locked to the list the same
-                // way EDIT mode locks it in Load_Info.
+                // way EDIT mode locks it in Load_Info, with the list bound again to hold it.
+                Item_Number.DataSource = myDItemMaster.ItemMaster_Select();
+                Item_Number.SelectedValue = itemNumber;
                 Item_Number.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+                state = "EDIT";
                 MessageBox.Show(this, itemNumber + "  " + Resources.SAVED, "ITS System Serice", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -492,7 +501,9 @@ namespace AccountSys
                     return;
                 }
                 SqlDataReader reader = myDItemMaster.ItemMaster_ItemNumber(itemnumber);
-                if (reader.Read())
+                bool found = reader.Read();
+                reader.Close();
+                if (found)
                 {
                     // The reader only tests whether the item exists. The field values come from a
                     // separate DataTable query, and it uses underscored column names (Item_Type,
@@ -619,6 +630,10 @@ namespace AccountSys
                 }
             }
             catch { }
+            finally
+            {
+                customerReader.Close();
+            }
         }
 
         /// <summary>
