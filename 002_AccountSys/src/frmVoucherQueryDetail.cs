@@ -811,7 +811,7 @@ namespace AccountSys
 						else if (k==3)
 						{
 							int num2 = Convert.ToInt32(dataGridView1.Rows[j].Cells[k].Value);
-							text2+=myDParameter.Parameter_GetName(25, num2);
+							text2+=myDParameter.Parameter_GetName(7, num2);
 						}
 						else if (k==4)
 						{
