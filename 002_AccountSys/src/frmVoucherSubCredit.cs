@@ -37,9 +37,11 @@ namespace AccountSys
         {
             AccDAL.DCreditDetail myDCredit = new AccDAL.DCreditDetail();
             DataTable tempDT = myDCredit.CreditDetail_Select_CreditGenNO(creditGenNO);
+            if (tempDT.Rows.Count == 0)
+                return;
             // Only the first detail row's ItemID picks the source: 0 lists sub-accounts, 1 to 3
             // list companies of that order type, and any other value lists items. An empty result
-            // throws here, and so does a non-int ItemID.
+            // leaves the list empty, and a non-int ItemID throws here.
             if ((int)tempDT.Rows[0]["ItemID"] == 0)
             { CreateChildNode8(treeview); }
             else if ((int)tempDT.Rows[0]["ItemID"] == 1)
@@ -179,10 +181,11 @@ namespace AccountSys
                 if (treeView1.SelectedNode == null)
                     return;
 
-                // Unlike OK and double-click, Enter returns the node's display text as the name,
-                // which for sub-accounts and companies includes the "code -- " prefix.
-                creditGenNO = treeView1.SelectedNode.Tag.ToString();
-                creditName = treeView1.SelectedNode.Text.ToString();
+                // Like OK and double-click, Enter looks up the name while creditGenNO still holds
+                // the parent account.
+                string cgn = treeView1.SelectedNode.Tag.ToString();
+                creditName = myDCreditDetail.Credit_GetDetail_Name(creditGenNO, cgn);
+                creditGenNO = cgn;
                 DialogResult = DialogResult.OK;
                 this.Close();
             }
