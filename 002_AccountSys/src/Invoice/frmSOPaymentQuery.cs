@@ -600,6 +600,7 @@ namespace AccountSys.Invoice
 				}
 			}
 			catch{CustomerName.Text="";}
+			finally{_DataReader.Close();}
 		}
 
 		private void CustomerCode_DoubleClick(object sender, System.EventArgs e)
