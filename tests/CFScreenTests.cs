@@ -125,6 +125,8 @@ namespace AccTests
                 TreeNode typeNode = Node(Tree(form).Nodes, type);
                 Tree(form).SelectedNode = Node(typeNode.Nodes, id);
                 DalData.AddVoucher(990701, new DateTime(1982, 1, 1), 1, "", no, "");
+                // A number changed in the box does not pass the in-use check of the shown item.
+                Screens.Get<TextBox>(form, "CFNO").Text = no + "X";
                 try
                 {
                     Assert.Equal(new[] { Screens.Text("COMPANYLOCK") }, Screens.Press(form, "cmdDelete_Click"));

@@ -53,7 +53,7 @@ namespace AccTests
         {
             Screens.LogIn();
             string no = DalData.Key("I");
-            string[] boxes = null;
+            string[] boxes = null, noPrice = null, resaved = null;
             string account = null, orderType = null;
             using (frmItemMaster form = new frmItemMaster())
             {
@@ -67,16 +67,24 @@ namespace AccTests
                     Screens.Get<TextBox>(sub, "Short_Name").Text = "Bolt";
                     Screens.Get<ComboBox>(sub, "Stardard_Code").SelectedValue = 1;
                     Screens.Get<ComboBox>(sub, "Currency_Code").SelectedValue = 1;
-                    Screens.Get<TextBox>(sub, "Price").Text = "2.5";
                     RadioButton sales = Screens.Get<RadioButton>(sub, "Order_Type2");
                     sales.Checked = true;
                     orderType = sales.Text;
+                    Screens.Get<TextBox>(sub, "Price").Text = "";
+                    noPrice = Screens.Press(sub, "cmdSave_Click");
+                    Screens.Get<TextBox>(sub, "Price").Text = "2.5";
                     boxes = Screens.Press(sub, "cmdSave_Click");
+                    // The saved item is saved again after a change, not refused as a duplicate.
+                    Screens.Get<TextBox>(sub, "Short_Name").Text = "Bolt M8";
+                    resaved = Screens.Press(sub, "cmdSave_Click");
                     sub.Close();
                 }, () => Screens.Press(form, "cmdNew_Click"));
                 try
                 {
+                    Assert.Equal(new[] { Screens.Text("INPUT") }, noPrice);
                     Assert.Equal(new[] { no + "  " + Screens.Text("SAVE"), no + "  " + Screens.Text("SAVED") }, boxes);
+                    Assert.Equal(boxes, resaved);
+                    Assert.Equal("Bolt M8", item.ItemMaster_Select_ItemNumber(no).Rows[0]["Short_Name"]);
                     Assert.Equal("1441 Finished goods", account);
                     DataRowView listed = (DataRowView)Grid(form).Rows[Screens.RowOf(Grid(form), "Item_Number", no)].DataBoundItem;
                     Assert.Equal("Finished goods", listed["Item_Type"]);
