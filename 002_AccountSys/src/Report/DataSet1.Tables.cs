@@ -1,7 +1,8 @@
 namespace AccountSys.Report {
     
     /// <summary>
-    /// The tables of DataSet1, whose row classes are in DataSet1.Designer.cs and DataSet1.2.Designer.cs.
+    /// The tables of DataSet1, whose row classes are in DataSet1.VoucherAndCreditRows.Designer.cs and
+    /// DataSet1.ChangeAndPostingRows.Designer.cs.
     /// The columns are the ones those rows read; V_VoucherReport has the columns of
     /// DVoucherReport.Voucher_Report_One's query.
     ///</summary>
