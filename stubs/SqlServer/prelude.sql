@@ -1,6 +1,6 @@
 -- Stand-in for SQL Server: the SQL Server built-ins that the DAL's T-SQL uses, made for
 -- PostgreSQL. stubs/SqlServer/start loads this as superuser into the fresh database, before
--- 001_AccDAL/Database/*.sql.
+-- AccDAL/Database/*.sql.
 
 -- String concatenation with +; NULL when either side is NULL, as in SQL Server.
 CREATE OPERATOR public.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = pg_catalog.textcat);
