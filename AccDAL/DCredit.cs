@@ -13,7 +13,7 @@ namespace AccDAL
     /// </summary>
     public class DCredit
     {
-        #region Ping
+        #region SQL
         private string SQL_MAIN_SELECT = "SELECT CreditGenNO,CreditName" + SQLHelper.AcLanguage() + " FROM sysCreditMain WHERE LevelNumber=6";
         private string SQL_DETAIL_SELECT = "SELECT CreditNO,CreditGenNO,CreditName" + SQLHelper.AcLanguage() + " FROM sysCreditDetail WHERE CreditNO=@CreditNO ";
 
@@ -121,9 +121,9 @@ namespace AccDAL
             myda.SelectCommand.Parameters["@CreditGenNO"].Value = CreditGenNO;
             // A 900-second timeout is used by every command in this class.
             myda.SelectCommand.CommandTimeout = 900;
-            DataTable sdr = new DataTable();
-            myda.Fill(sdr);
-            return sdr;
+            DataTable dt = new DataTable();
+            myda.Fill(dt);
+            return dt;
         }
 
         /// <summary>
@@ -217,9 +217,9 @@ namespace AccDAL
             myda.SelectCommand.Parameters.Add("@CreditGenNO", SqlDbType.NVarChar, 50);
             myda.SelectCommand.Parameters["@CreditGenNO"].Value = CreditGenNO;
             myda.SelectCommand.CommandTimeout = 900;
-            DataTable sdr = new DataTable();
-            myda.Fill(sdr);
-            return sdr;
+            DataTable dt = new DataTable();
+            myda.Fill(dt);
+            return dt;
         }
 
         /// <summary>
@@ -514,9 +514,9 @@ namespace AccDAL
             myda.SelectCommand.Parameters.Add("@CreditNO", SqlDbType.NVarChar, 20);
             myda.SelectCommand.Parameters["@CreditNO"].Value = CreditNO;
             myda.SelectCommand.CommandTimeout = 900;
-            DataTable sdr = new DataTable();
-            myda.Fill(sdr);
-            return sdr;
+            DataTable dt = new DataTable();
+            myda.Fill(dt);
+            return dt;
         }
 
         public DataTable Credit_CreditNO()
@@ -527,9 +527,9 @@ namespace AccDAL
             SqlDataAdapter myda = new SqlDataAdapter();
             myda.SelectCommand = new SqlCommand(SQL_MAIN_SELECT_CreditNO, con);
             myda.SelectCommand.CommandTimeout = 900;
-            DataTable sdr = new DataTable();
-            myda.Fill(sdr);
-            return sdr;
+            DataTable dt = new DataTable();
+            myda.Fill(dt);
+            return dt;
         }
 
         public DataTable Credit_CreditType_SELECT()
@@ -540,9 +540,9 @@ namespace AccDAL
             SqlDataAdapter myda = new SqlDataAdapter();
             myda.SelectCommand = new SqlCommand(SQL_MAIN_CREDITTYPE_SELECT, con);
             myda.SelectCommand.CommandTimeout = 900;
-            DataTable sdr = new DataTable();
-            myda.Fill(sdr);
-            return sdr;
+            DataTable dt = new DataTable();
+            myda.Fill(dt);
+            return dt;
         }
 
         /// <summary>
@@ -614,9 +614,9 @@ namespace AccDAL
             SqlDataAdapter myda = new SqlDataAdapter();
             myda.SelectCommand = new SqlCommand(SQL_MAIN_CREDITSUM, con);
             myda.SelectCommand.CommandTimeout = 900;
-            DataTable sdr = new DataTable();
-            myda.Fill(sdr);
-            return sdr;
+            DataTable dt = new DataTable();
+            myda.Fill(dt);
+            return dt;
         }
 
         /// <summary>
@@ -631,9 +631,9 @@ namespace AccDAL
             SqlDataAdapter myda = new SqlDataAdapter();
             myda.SelectCommand = new SqlCommand(SQL_MAIN_ALL_SELECT, con);
             myda.SelectCommand.CommandTimeout = 900;
-            DataTable sdr = new DataTable();
-            myda.Fill(sdr);
-            return sdr;
+            DataTable dt = new DataTable();
+            myda.Fill(dt);
+            return dt;
         }
         //树状 
         public DataSet Credit_TREEVIEW()
@@ -644,9 +644,9 @@ namespace AccDAL
             SqlDataAdapter myda = new SqlDataAdapter();
             myda.SelectCommand = new SqlCommand(SQL_MAIN_TREEVIEW, con);
             myda.SelectCommand.CommandTimeout = 900;
-            DataSet sdr = new DataSet();
-            myda.Fill(sdr, "sysCreditMain");
-            return sdr;
+            DataSet ds = new DataSet();
+            myda.Fill(ds, "sysCreditMain");
+            return ds;
         }
 
         public DataTable Credit_TREETable()
@@ -657,9 +657,9 @@ namespace AccDAL
             SqlDataAdapter myda = new SqlDataAdapter();
             myda.SelectCommand = new SqlCommand(SQL_MAIN_TREEVIEW, con);
             myda.SelectCommand.CommandTimeout = 900;
-            DataTable sdr = new DataTable();
-            myda.Fill(sdr);
-            return sdr;
+            DataTable dt = new DataTable();
+            myda.Fill(dt);
+            return dt;
         }
         
         public DataTable Credit_CreditDetailALL(string CreditNO)
@@ -672,9 +672,9 @@ namespace AccDAL
             myda.SelectCommand.CommandTimeout = 900;
             myda.SelectCommand.Parameters.Add("@CreditNO", SqlDbType.NVarChar, 10);
             myda.SelectCommand.Parameters["@CreditNO"].Value = CreditNO;
-            DataTable sdr = new DataTable();
-            myda.Fill(sdr);
-            return sdr;
+            DataTable dt = new DataTable();
+            myda.Fill(dt);
+            return dt;
         }
         //传票下
         public SqlDataReader Credit_DETAIL_EXISTS(string CreditGenNO)
@@ -870,9 +870,9 @@ namespace AccDAL
             myda.SelectCommand.CommandTimeout = 900;
             myda.SelectCommand.Parameters.Add("@CreditGenNO", SqlDbType.NVarChar, 10);
             myda.SelectCommand.Parameters["@CreditGenNO"].Value = CreditGenNO;
-            DataTable sdr = new DataTable();
-            myda.Fill(sdr);
-            return sdr;
+            DataTable dt = new DataTable();
+            myda.Fill(dt);
+            return dt;
         }
 
         /// <summary>
@@ -908,9 +908,9 @@ namespace AccDAL
             SqlDataAdapter myda = new SqlDataAdapter();
             myda.SelectCommand = new SqlCommand(SQL_MAIN_SELECT, con);
             myda.SelectCommand.CommandTimeout = 900;
-            DataTable sdr = new DataTable();
-            myda.Fill(sdr);
-            return sdr;
+            DataTable dt = new DataTable();
+            myda.Fill(dt);
+            return dt;
         }
 
         /// <summary>
@@ -988,9 +988,9 @@ namespace AccDAL
             myda.SelectCommand.Parameters.Add("@CreditGenNO", SqlDbType.NVarChar, 50);
             myda.SelectCommand.Parameters["@CreditGenNO"].Value = CreditGenNO;
             myda.SelectCommand.CommandTimeout = 900;
-            DataTable sdr = new DataTable();
-            myda.Fill(sdr);
-            return sdr;
+            DataTable dt = new DataTable();
+            myda.Fill(dt);
+            return dt;
         }
 
         /// <summary>

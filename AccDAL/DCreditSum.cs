@@ -170,8 +170,7 @@ namespace AccDAL
             da.SelectCommand.Parameters["@CreditGenNO"].Value = CreditGenNO;
             DataTable dt = new DataTable();
             da.Fill(dt);
-            String iStatus = dt.Rows[0][0].ToString();
-            return iStatus;
+            return dt.Rows[0][0].ToString();
         }
         /// <summary>
         /// Returns an open reader over the shared connection; the next method call on this instance

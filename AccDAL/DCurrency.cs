@@ -42,7 +42,7 @@ namespace AccDAL
         /// </summary>
         public int Currency_TaxRate_Exists(int LineNumber, int CurrencyID)
         {
-            int BvsString = 0;
+            int result = 0;
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
             con.Open();
@@ -61,13 +61,13 @@ namespace AccDAL
 
 
                 // Convert.ToInt32 maps a null result, meaning no row, to 0.
-                BvsString = Convert.ToInt32(cmd.ExecuteScalar());
+                result = Convert.ToInt32(cmd.ExecuteScalar());
             }
             catch
             {
-                BvsString = 0;
+                result = 0;
             }
-            return BvsString;
+            return result;
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace AccDAL
         /// </summary>
         public int Currency_TaxDate_Exists(int CurrencyID1, int CurrencyID2, DateTime InputDate)
         {
-            int BvsString = 0;
+            int result = 0;
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
             con.Open();
@@ -98,13 +98,13 @@ namespace AccDAL
 
                 // The query returns no row when nothing matches, so ExecuteScalar gives null and
                 // Convert.ToInt32 turns it into 0.
-                BvsString = Convert.ToInt32(cmd.ExecuteScalar());
+                result = Convert.ToInt32(cmd.ExecuteScalar());
             }
             catch
             {
-                BvsString = 0;
+                result = 0;
             }
-            return BvsString;
+            return result;
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace AccDAL
         /// </summary>
         public int Currency_Exists(int CurrencyID)
         {
-            int BvsString = 0;
+            int result = 0;
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
             con.Open();
@@ -129,13 +129,13 @@ namespace AccDAL
             {
 
 
-                BvsString = Convert.ToInt32(cmd.ExecuteScalar());
+                result = Convert.ToInt32(cmd.ExecuteScalar());
             }
             catch
             {
-                BvsString = 0;
+                result = 0;
             }
-            return BvsString;
+            return result;
         }
 
 
@@ -226,7 +226,7 @@ namespace AccDAL
         /// </summary>
         public bool Currency_InputCheck(int CurrencyID1, DateTime BeginDate)
         {
-            bool bvs = false;
+            bool clash = false;
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
             con.Open();
@@ -242,12 +242,12 @@ namespace AccDAL
             SqlDataReader sddr = cmd.ExecuteReader();
             if (sddr.Read())
             {
-                bvs = true;
+                clash = true;
             }
             else
-                bvs = false;
+                clash = false;
 
-            return bvs;
+            return clash;
 
         }
 
@@ -274,7 +274,7 @@ namespace AccDAL
         /// </summary>
         public int Currency_LineNumber()
         {
-            int bvsString = 0;
+            int maxLineNumber = 0;
 
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
@@ -289,13 +289,13 @@ namespace AccDAL
                 // MAX over an empty table returns one row holding DBNull, which ToString turns
                 // into an empty string, so the counter stays at 0 instead of Convert failing.
                 if (string.IsNullOrEmpty(objRD[0].ToString()) == false)
-                    bvsString = Convert.ToInt32(objRD[0]);
+                    maxLineNumber = Convert.ToInt32(objRD[0]);
             }
 
             con.Close();
             cmd.Connection.Close();
 
-            return bvsString + 1;
+            return maxLineNumber + 1;
         }
 
         /// <summary>
@@ -321,7 +321,7 @@ namespace AccDAL
         /// </summary>
         public int Currency_BaseCurrency()
         {
-            int bvsString = 0;
+            int baseCurrencyID = 0;
 
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
@@ -334,13 +334,13 @@ namespace AccDAL
             while (objRD.Read())
             {
                 if (string.IsNullOrEmpty(objRD[0].ToString()) == false)
-                    bvsString = Convert.ToInt32(objRD[0]);
+                    baseCurrencyID = Convert.ToInt32(objRD[0]);
             }
 
             con.Close();
             cmd.Connection.Close();
 
-            return bvsString;
+            return baseCurrencyID;
         }
 
 

@@ -560,15 +560,15 @@ namespace AccDAL
                 SQL = SQL + " AND Supplier=@Supplier";
             }
             SQL = SQL+" ORDER BY POID ASC";
-            SqlDataAdapter dR = new SqlDataAdapter();
-            dR.SelectCommand = new SqlCommand(SQL, this.con); 
-            dR.SelectCommand.CommandTimeout = 900;
-            dR.SelectCommand.Parameters.Add("@BeginDate", SqlDbType.DateTime).Value = BeginDate;
-            dR.SelectCommand.Parameters.Add("@EndDate", SqlDbType.DateTime).Value = EndDate;
-            dR.SelectCommand.Parameters.Add("@PONO", SqlDbType.NVarChar, 50).Value = PONO;
-            dR.SelectCommand.Parameters.Add("@Supplier", SqlDbType.NVarChar, 50).Value = Supplier;
+            SqlDataAdapter da = new SqlDataAdapter();
+            da.SelectCommand = new SqlCommand(SQL, this.con); 
+            da.SelectCommand.CommandTimeout = 900;
+            da.SelectCommand.Parameters.Add("@BeginDate", SqlDbType.DateTime).Value = BeginDate;
+            da.SelectCommand.Parameters.Add("@EndDate", SqlDbType.DateTime).Value = EndDate;
+            da.SelectCommand.Parameters.Add("@PONO", SqlDbType.NVarChar, 50).Value = PONO;
+            da.SelectCommand.Parameters.Add("@Supplier", SqlDbType.NVarChar, 50).Value = Supplier;
             DataTable dt = new DataTable();
-            dR.Fill(dt);
+            da.Fill(dt);
             return dt;
 
         }

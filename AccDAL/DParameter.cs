@@ -115,11 +115,11 @@ namespace AccDAL
         /// </summary>
         public DataTable Parameter_ALL_Combo_Table(DataTable dt, int SysCode)
         {
-            DataRow[] Expression = dt.Select("SysCode=" + SysCode + " AND isSystem<>1");
+            DataRow[] rows = dt.Select("SysCode=" + SysCode + " AND isSystem<>1");
             DataTable dtTable = dt.Clone();
-            for (int i = 0; i < Expression.Length; i++)
+            for (int i = 0; i < rows.Length; i++)
             {
-                dtTable.ImportRow(Expression[i]);
+                dtTable.ImportRow(rows[i]);
             }
             return dtTable;
         }

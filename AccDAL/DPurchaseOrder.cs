@@ -175,7 +175,7 @@ namespace AccDAL
         }
 
         #endregion
-        #region SqlDateReader
+        #region SqlDataReader
         /// <summary>
         /// PurchaseOrderDTL判断某品号是否存在
         /// </summary>

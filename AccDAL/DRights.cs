@@ -483,26 +483,26 @@ namespace AccDAL
         /// <returns></returns>
         public bool Load_Right_Exists(string UserNO, int _MenuItem, int _SubMenuItem,DataTable dt)
         {
-            bool _Bool = false;
+            bool allowed = false;
             try 
             {
                 // Builds a row filter for the DataTable.Select expression language. Single quotes
                 // in the user number are doubled so a name such as O'Neil stays inside the string
                 // literal, and a null user number is treated as empty text. Any exception from the
                 // filter or the conversion makes the button count as not permitted.
-                DataRow[] Read = dt.Select("UserNO='" + (UserNO ?? "").Replace("'", "''") + "' AND MenuItem=" + _MenuItem + " AND SubMenuItem=" + _SubMenuItem);
+                DataRow[] rows = dt.Select("UserNO='" + (UserNO ?? "").Replace("'", "''") + "' AND MenuItem=" + _MenuItem + " AND SubMenuItem=" + _SubMenuItem);
                 // When several rows match, the last row's isCheck decides. With no matching row
                 // the result stays false, so access is denied by default.
-                foreach (DataRow row in Read)
+                foreach (DataRow row in rows)
                 {
-                    _Bool = Convert.ToBoolean(row["isCheck"]);
+                    allowed = Convert.ToBoolean(row["isCheck"]);
                 }
             }
             catch
             {
-                _Bool = false;
+                allowed = false;
             }
-            return _Bool;
+            return allowed;
         }
         #endregion
     }

@@ -78,15 +78,15 @@ namespace AccDAL
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
             con.Open();
-            SqlDataAdapter cmd = new SqlDataAdapter();
-            cmd.SelectCommand = new SqlCommand(SQL_SalesOrderDTL_SELECT_SalesERP, con);
+            SqlDataAdapter da = new SqlDataAdapter();
+            da.SelectCommand = new SqlCommand(SQL_SalesOrderDTL_SELECT_SalesERP, con);
             // A timeout of 900 seconds, or 15 minutes, is used on every command in this class,
             // because the reports can run long.
-            cmd.SelectCommand.CommandTimeout = 900;
-            cmd.SelectCommand.Parameters.Add("@InvoiceID", SqlDbType.Int);
-            cmd.SelectCommand.Parameters["@InvoiceID"].Value = InvoiceID;
+            da.SelectCommand.CommandTimeout = 900;
+            da.SelectCommand.Parameters.Add("@InvoiceID", SqlDbType.Int);
+            da.SelectCommand.Parameters["@InvoiceID"].Value = InvoiceID;
             DataTable dt = new DataTable();
-            cmd.Fill(dt);
+            da.Fill(dt);
             return dt;
         }
         //获取ERP销售订单数据
@@ -95,13 +95,13 @@ namespace AccDAL
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
             con.Open();
-            SqlDataAdapter cmd = new SqlDataAdapter();
-            cmd.SelectCommand = new SqlCommand(SQL_SalesOrder_ERP, con);
-            cmd.SelectCommand.CommandTimeout = 900;
-            cmd.SelectCommand.Parameters.Add("@InvoiceNO", SqlDbType.NVarChar, 50);
-            cmd.SelectCommand.Parameters["@InvoiceNO"].Value = InvoiceNO;
+            SqlDataAdapter da = new SqlDataAdapter();
+            da.SelectCommand = new SqlCommand(SQL_SalesOrder_ERP, con);
+            da.SelectCommand.CommandTimeout = 900;
+            da.SelectCommand.Parameters.Add("@InvoiceNO", SqlDbType.NVarChar, 50);
+            da.SelectCommand.Parameters["@InvoiceNO"].Value = InvoiceNO;
             DataTable dt = new DataTable();
-            cmd.Fill(dt);
+            da.Fill(dt);
             return dt;
         }
         //获取销售订单单据明细老板审核界面数据
@@ -110,13 +110,13 @@ namespace AccDAL
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
             con.Open();
-            SqlDataAdapter cmd = new SqlDataAdapter();
-            cmd.SelectCommand = new SqlCommand(SQL_SalesOrderDTL_SELECT_Sales, con);
-            cmd.SelectCommand.CommandTimeout = 900;
-            cmd.SelectCommand.Parameters.Add("@InvoiceID", SqlDbType.Int);
-            cmd.SelectCommand.Parameters["@InvoiceID"].Value = InvoiceID;
+            SqlDataAdapter da = new SqlDataAdapter();
+            da.SelectCommand = new SqlCommand(SQL_SalesOrderDTL_SELECT_Sales, con);
+            da.SelectCommand.CommandTimeout = 900;
+            da.SelectCommand.Parameters.Add("@InvoiceID", SqlDbType.Int);
+            da.SelectCommand.Parameters["@InvoiceID"].Value = InvoiceID;
             DataTable dt = new DataTable();
-            cmd.Fill(dt);
+            da.Fill(dt);
             return dt;
         }
         //获取单据流程
@@ -125,12 +125,12 @@ namespace AccDAL
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
             con.Open();
-            SqlDataAdapter cmd = new SqlDataAdapter();
-            cmd.SelectCommand = new SqlCommand(SQL_State_SELECT, con);
-            cmd.SelectCommand.CommandTimeout = 900;
+            SqlDataAdapter da = new SqlDataAdapter();
+            da.SelectCommand = new SqlCommand(SQL_State_SELECT, con);
+            da.SelectCommand.CommandTimeout = 900;
 
             DataTable dt = new DataTable();
-            cmd.Fill(dt);
+            da.Fill(dt);
             return dt;
         }
         //删除单据时更新
@@ -213,13 +213,13 @@ namespace AccDAL
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
             con.Open();
-            SqlDataAdapter cmd = new SqlDataAdapter();
-            cmd.SelectCommand = new SqlCommand(SQL_SalesOrderMST_INVOICEID, con);
-            cmd.SelectCommand.CommandTimeout = 900;
-            cmd.SelectCommand.Parameters.Add("@InvoiceID", SqlDbType.Int);
-            cmd.SelectCommand.Parameters["@InvoiceID"].Value = InvoiceID;
+            SqlDataAdapter da = new SqlDataAdapter();
+            da.SelectCommand = new SqlCommand(SQL_SalesOrderMST_INVOICEID, con);
+            da.SelectCommand.CommandTimeout = 900;
+            da.SelectCommand.Parameters.Add("@InvoiceID", SqlDbType.Int);
+            da.SelectCommand.Parameters["@InvoiceID"].Value = InvoiceID;
             DataTable dt = new DataTable();
-            cmd.Fill(dt);
+            da.Fill(dt);
             return dt;
         }
         //读取销售明细单据
@@ -228,13 +228,13 @@ namespace AccDAL
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
             con.Open();
-            SqlDataAdapter cmd = new SqlDataAdapter();
-            cmd.SelectCommand = new SqlCommand(SQL_SalesOrderDTL_SELECT, con);
-            cmd.SelectCommand.CommandTimeout = 900;
-            cmd.SelectCommand.Parameters.Add("@InvoiceID", SqlDbType.Int);
-            cmd.SelectCommand.Parameters["@InvoiceID"].Value = InvoiceID;
+            SqlDataAdapter da = new SqlDataAdapter();
+            da.SelectCommand = new SqlCommand(SQL_SalesOrderDTL_SELECT, con);
+            da.SelectCommand.CommandTimeout = 900;
+            da.SelectCommand.Parameters.Add("@InvoiceID", SqlDbType.Int);
+            da.SelectCommand.Parameters["@InvoiceID"].Value = InvoiceID;
             DataTable dt = new DataTable();
-            cmd.Fill(dt);
+            da.Fill(dt);
             return dt;
         }
         //判断当前销售订单明细单据单据数据是否存在
@@ -308,12 +308,12 @@ namespace AccDAL
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
             con.Open();
-            SqlDataAdapter cmd = new SqlDataAdapter();
-            cmd.SelectCommand = new SqlCommand(SQL_SalesOrderDTL_SELECT_NULL, con);
-            cmd.SelectCommand.CommandTimeout = 900;
+            SqlDataAdapter da = new SqlDataAdapter();
+            da.SelectCommand = new SqlCommand(SQL_SalesOrderDTL_SELECT_NULL, con);
+            da.SelectCommand.CommandTimeout = 900;
 
             DataTable dt = new DataTable();
-            cmd.Fill(dt);
+            da.Fill(dt);
             return dt;
         }
         //获取单据编号
@@ -535,17 +535,17 @@ namespace AccDAL
             }
             // The GROUP BY collapses the per-line rows of the view to one row per order.
             Value = Value + " GROUP BY InvoiceNO,CustomerName,InvoiceDate,PromiseDate,CustomerID,CurrencyID ORDER BY InvoiceNO ASC";
-            SqlDataAdapter cmd = new SqlDataAdapter();
-            cmd.SelectCommand = new SqlCommand(Value, con);
-            cmd.SelectCommand.CommandTimeout = 900;
+            SqlDataAdapter da = new SqlDataAdapter();
+            da.SelectCommand = new SqlCommand(Value, con);
+            da.SelectCommand.CommandTimeout = 900;
             // All four parameters are always added. The SQL text refers to @InvoiceNO and
             // @CustomerID only when their filters were appended.
-            cmd.SelectCommand.Parameters.Add("@BeginDate", SqlDbType.DateTime).Value = BeginDate;
-            cmd.SelectCommand.Parameters.Add("@EndDate", SqlDbType.DateTime).Value = EndDate;
-            cmd.SelectCommand.Parameters.Add("@InvoiceNO", SqlDbType.NVarChar).Value = InvoiceNO;
-            cmd.SelectCommand.Parameters.Add("@CustomerID", SqlDbType.NVarChar).Value = CustomerID;
+            da.SelectCommand.Parameters.Add("@BeginDate", SqlDbType.DateTime).Value = BeginDate;
+            da.SelectCommand.Parameters.Add("@EndDate", SqlDbType.DateTime).Value = EndDate;
+            da.SelectCommand.Parameters.Add("@InvoiceNO", SqlDbType.NVarChar).Value = InvoiceNO;
+            da.SelectCommand.Parameters.Add("@CustomerID", SqlDbType.NVarChar).Value = CustomerID;
             DataTable dt = new DataTable();
-            cmd.Fill(dt);
+            da.Fill(dt);
             return dt;
         }
         //按指定条件查询销售订单汇总单据
@@ -581,15 +581,15 @@ namespace AccDAL
                 Value = Value + " AND State=" + State;
             }
             Value = Value + " ORDER BY InvoiceID ASC";
-            SqlDataAdapter cmd = new SqlDataAdapter();
-            cmd.SelectCommand = new SqlCommand(Value, con);
-            cmd.SelectCommand.CommandTimeout = 900;
-            cmd.SelectCommand.Parameters.Add("@BeginDate", SqlDbType.DateTime).Value = BeginDate;
-            cmd.SelectCommand.Parameters.Add("@EndDate", SqlDbType.DateTime).Value = EndDate;
-            cmd.SelectCommand.Parameters.Add("@InvoiceNO", SqlDbType.NVarChar).Value = InvoiceNO;
-            cmd.SelectCommand.Parameters.Add("@CustomerID", SqlDbType.NVarChar).Value = CustomerID;
+            SqlDataAdapter da = new SqlDataAdapter();
+            da.SelectCommand = new SqlCommand(Value, con);
+            da.SelectCommand.CommandTimeout = 900;
+            da.SelectCommand.Parameters.Add("@BeginDate", SqlDbType.DateTime).Value = BeginDate;
+            da.SelectCommand.Parameters.Add("@EndDate", SqlDbType.DateTime).Value = EndDate;
+            da.SelectCommand.Parameters.Add("@InvoiceNO", SqlDbType.NVarChar).Value = InvoiceNO;
+            da.SelectCommand.Parameters.Add("@CustomerID", SqlDbType.NVarChar).Value = CustomerID;
             DataTable dt = new DataTable();
-            cmd.Fill(dt);
+            da.Fill(dt);
             return dt;
         }
         //销售订单主查询

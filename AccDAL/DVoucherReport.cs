@@ -271,7 +271,6 @@ namespace AccDAL
         {
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
-            SqlCommand cox = new SqlCommand();
             // The summary takes the sums of each account over the range, and the LEFT JOIN keeps
             // accounts that have no name row.
             string partSQL = "SELECT a.CreditNO,b.CreditName" + SQLHelper.AcLanguage() + " AS CreditName,a.DebitAmount,a.LenderAmount FROM (SELECT CreditNO, ISNULL(SUM(DebitAmount),0) AS DebitAmount,ISNULL(SUM(LenderAmount),0) AS LenderAmount FROM V_VoucherSUM WHERE InputDate Between @BeginDate AND @EndDate AND VoucherNO>=" + VoucherNO1 + " AND VoucherNO<= " + VoucherNO2;
@@ -319,7 +318,6 @@ namespace AccDAL
         {
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
-            SqlCommand cox = new SqlCommand();
             string partSQL = "SELECT a.AccountDate,a.VoucherType,a.VoucherNO,a.State,a.DepartmentID, a.ExplanationType,a.ExplanationName,a.DetailNum,a.LineNumber,a.Balance,a.CreditGenNO,a.CreditGenNO AS CreditName,a.SubCreditGenNO,b.SubCreditName" + SQLHelper.AcLanguage() + " AS SubCreditName, a.CFNO,c.ShortName" + SQLHelper.AcLanguage() + " AS CFName,a.CurrencyID,a.TaxRate, a.Amount,a.AmountCurrency,a.Remark,a.InputUser,a.Checker,a.Approver,a.InputDate,a.EditDate, a.VoucherID,a.CompanyID,a.Poster,a.ItemNumber,a.CompanyCode FROM V_VoucherQuery a LEFT JOIN V_VoucherSubDTL b ON a.CreditGenNO=b.CreditGenNO AND a.SubCreditGenNO=b.SubCreditGenNO AND a.VoucherID=b.VoucherID AND a.LineNumber=b.LineNumber " +
             " LEFT JOIN sysCFMain c ON a.CFNO=c.CFNO " +
             "WHERE a.AccountDate Between @BeginDate AND @EndDate ";
@@ -592,11 +590,11 @@ namespace AccDAL
             {
                 DataRow dr = dt.Rows[i];
                 dr.BeginEdit();
-                string Type = dr["CreditType"].ToString();
+                string creditType = dr["CreditType"].ToString();
                 string CreditGenNO = dr["CreditGenNO"].ToString();
                 // Parameter group 24 maps the numeric CreditType to its display name. A
                 // non-numeric CreditType makes Convert.ToInt32 throw.
-                dr["CreditName"] = parameter.Parameter_GetName(24, Convert.ToInt32(Type));
+                dr["CreditName"] = parameter.Parameter_GetName(24, Convert.ToInt32(creditType));
                 dr["CreditGenNO"] = credit.CreditDetail_CreditGenNO(CreditGenNO);
                 dr["SumAmount"] = SumNO1;
                 dr.EndEdit();
@@ -635,16 +633,16 @@ namespace AccDAL
             {
                 DataRow dr = dt.Rows[i];
                 dr.BeginEdit();
-                int C = Convert.ToInt32(dr["BalanceType"]);
-                int D = Convert.ToInt32(dr["BalanceSumType"]);
-                int Type = Convert.ToInt32(dr["IncomeType"]);
+                int balanceType = Convert.ToInt32(dr["BalanceType"]);
+                int balanceSumType = Convert.ToInt32(dr["BalanceSumType"]);
+                int incomeType = Convert.ToInt32(dr["IncomeType"]);
                 string CreditGenNO = dr["CreditGenNO"].ToString();
                 dr["CreditGenNO"] = credit.CreditDetail_CreditGenNO(CreditGenNO);
                 // Lookup groups 17 and 16 give the display names for BalanceType and
                 // BalanceSumType.
-                dr["BalanceTypeName"] = credit.Credit_GetBalanceName(17, C);
-                dr["BalanceSumTypeName"] = credit.Credit_GetBalanceName(16, D);
-                if (Type == 1)
+                dr["BalanceTypeName"] = credit.Credit_GetBalanceName(17, balanceType);
+                dr["BalanceSumTypeName"] = credit.Credit_GetBalanceName(16, balanceSumType);
+                if (incomeType == 1)
                 {
                     dr["BlackAmount"] = dr["Amount"];
                 }
@@ -652,7 +650,7 @@ namespace AccDAL
                 {
                     // When IncomeType is not 1 the sign of Amount is flipped. For example, with
                     // IncomeType 2 an Amount of 500 gives a BlackAmount of -500.
-                    dr["BlackAmount"] = Convert.ToDouble(-1 * Convert.ToDouble(dr["Amount"]));
+                    dr["BlackAmount"] = -1 * Convert.ToDouble(dr["Amount"]);
                 }
                 dr.EndEdit();
             }
@@ -769,7 +767,6 @@ namespace AccDAL
         {
             con.Close();
             con.ConnectionString = SQLHelper.connectionString();
-            SqlCommand cox = new SqlCommand();
             string partSQL = "SELECT a.AccountDate,a.InputDate,a.VoucherType,a.VoucherNO,a.State,a.DepartmentID, a.ExplanationType,a.ExplanationName,a.DetailNum,a.LineNumber,a.Balance,a.CreditGenNO,a.CreditGenNO AS CreditName,a.SubCreditGenNO,b.SubCreditName" + SQLHelper.AcLanguage() + " AS SubCreditName,a.CurrencyID,a.TaxRate, a.Amount,a.AmountCurrency,a.Remark,a.InputUser,a.Checker,a.Approver, a.VoucherID,a.CompanyID,a.Poster,a.ItemNumber,a.CompanyCode FROM V_VoucherQuery a LEFT JOIN V_VoucherSubDTL b ON a.CreditGenNO=b.CreditGenNO AND a.SubCreditGenNO=b.SubCreditGenNO AND a.LineNumber=b.LineNumber AND a.VoucherID=b.VoucherID " +
             " WHERE a.AccountDate Between @BeginDate AND @EndDate ";
             if (VoucherType != 1)
@@ -861,7 +858,7 @@ namespace AccDAL
             // The opening balance comes from the month before BeginDate. For example, a BeginDate
             // of 1 March gives 28 or 29 February, which becomes "yyyy-02". A BeginDate of 1
             // January rolls back to December of the year before.
-            DateTime date1 = Convert.ToDateTime(BeginDate).AddDays(-1);
+            DateTime date1 = BeginDate.AddDays(-1);
             string BeforeMonth;
             // This pads the month to two digits so the key always fits the seven-character
             // "yyyy-MM" parameter. For example, month 3 becomes "-03" and month 11 stays "-11".
@@ -1243,7 +1240,6 @@ namespace AccDAL
         /// <returns></returns>
         public DataSet Voucher_CreditBalance_Print(DataTable CreditBalance)
         {
-            DCreditDetail c = new DCreditDetail();
             DataSet ds = new DataSet();
             // The table added here is empty. The CreditBalance argument is not copied into it.
             ds.Tables.Add("CreditBalance");
