@@ -58,7 +58,7 @@ namespace AccountSys
             Name3.Text = cfTypeName3;
 
             int hMenu = Utility.GetSystemMenu(Handle.ToInt32(), 0);
-            Utility.RemoveMenu(hMenu, 0xF060, 0x1000);
+            Utility.RemoveMenu(hMenu, (int)Utility.SysCommands.SC_CLOSE, (int)Utility.MenuFlags.MF_REMOVE);
         }
 
         private void pictureBox1_Paint(object sender, PaintEventArgs e)

@@ -154,7 +154,7 @@ namespace AccountSys
             // New button.
             this.cmdNew_Click(sender, e);
             int hMenu = Utility.GetSystemMenu((int)this.Handle, 0);
-            Utility.RemoveMenu(hMenu, 0xF060, 0x1000);
+            Utility.RemoveMenu(hMenu, (int)Utility.SysCommands.SC_CLOSE, (int)Utility.MenuFlags.MF_REMOVE);
       }
 
 

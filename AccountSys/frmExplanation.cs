@@ -76,9 +76,8 @@ namespace AccountSys
             this.ExplanationType.ValueMember = "CmdCode";
 
             int num = Utility.GetSystemMenu(this.Handle.ToInt32(), 0);
-            // 0xf060 is the system menu's Close command and 0x1000 removes it by command id, so
-            // the title bar close box is taken away; Exit or Escape must close the form.
-            Utility.RemoveMenu(num, 0xf060, 0x1000);
+            // The title bar close box is taken away; Exit or Escape must close the form.
+            Utility.RemoveMenu(num, (int)Utility.SysCommands.SC_CLOSE, (int)Utility.MenuFlags.MF_REMOVE);
         }
 
         private void pictureBox1_Paint_1(object sender, PaintEventArgs e)
@@ -318,7 +317,7 @@ namespace AccountSys
             // even though painting hides it.
             this.Text = this.formName + "--" + this.Title.Text;
             int num = Utility.GetSystemMenu(this.Handle.ToInt32(), 0);
-            Utility.RemoveMenu(num, 0xf060, 0x1000);
+            Utility.RemoveMenu(num, (int)Utility.SysCommands.SC_CLOSE, (int)Utility.MenuFlags.MF_REMOVE);
         }
 
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)

@@ -150,7 +150,7 @@ namespace AccountSys
 
             // Remove the Close item from the system menu
             int hMenu = Utility.GetSystemMenu(Handle.ToInt32(), 0);
-            Utility.RemoveMenu(hMenu, 0XF060, 0X1000);
+            Utility.RemoveMenu(hMenu, (int)Utility.SysCommands.SC_CLOSE, (int)Utility.MenuFlags.MF_REMOVE);
         }
 
         #region Button & CheckBox Actions

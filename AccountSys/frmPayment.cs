@@ -562,7 +562,7 @@ namespace AccountSys
 
 			int hMenu = Utility.GetSystemMenu(this.Handle.ToInt32(),0); // Get the system menu
 			// Escape and cmdExit remain the only ways to close the form.
-			Utility.RemoveMenu(hMenu,61536,4096); // Remove the "Close" item
+			Utility.RemoveMenu(hMenu, (int)Utility.SysCommands.SC_CLOSE, (int)Utility.MenuFlags.MF_REMOVE); // Remove the "Close" item
 		}
         #endregion
 

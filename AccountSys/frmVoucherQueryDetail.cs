@@ -618,7 +618,7 @@ namespace AccountSys
 			// count.
 			int num = 0;
 			int num2 = 0;
-			Utility.RemoveMenu(Utility.GetSystemMenu(base.Handle.ToInt32(), 0), 61536, 4096);
+			Utility.RemoveMenu(Utility.GetSystemMenu(base.Handle.ToInt32(), 0), (int)Utility.SysCommands.SC_CLOSE, (int)Utility.MenuFlags.MF_REMOVE);
 			if (dataGridView1.Rows.Count!=0)
 			{
 				// Shades every other row, starting with row 0. With 5 rows, rows 0, 2 and 4 turn

@@ -125,7 +125,7 @@ namespace AccountSys
             int SysMenu = Utility.GetSystemMenu(this.Handle.ToInt32(), 0);
             // This removes the close item from the system menu, so the dialog can only be left
             // through OK, Exit, Escape or a pick in the tree.
-            Utility.RemoveMenu(SysMenu, 0xF060, 0x1000);
+            Utility.RemoveMenu(SysMenu, (int)Utility.SysCommands.SC_CLOSE, (int)Utility.MenuFlags.MF_REMOVE);
         }
 
         private void cmdExit_Click(object sender, EventArgs e)

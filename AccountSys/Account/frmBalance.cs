@@ -103,7 +103,7 @@ namespace AccountSys.Account
             Month2.Text = System.DateTime.Now.Month.ToString();
 
             int menu = Utility.GetSystemMenu(this.Handle.ToInt32(), 0);
-            Utility.RemoveMenu(menu, 0xF060, 0x1000);
+            Utility.RemoveMenu(menu, (int)Utility.SysCommands.SC_CLOSE, (int)Utility.MenuFlags.MF_REMOVE);
         }
         #endregion
 
@@ -182,7 +182,7 @@ namespace AccountSys.Account
                 FrmProessBar.currencyID = Convert.ToInt32(CurrencyID.SelectedValue);
                 FrmProessBar.typeNumber = Convert.ToInt32(CFNum.SelectedValue);
                 FrmProessBar.languageID = SQLHelper.AcLanguage();
-                FrmProessBar.formID = 1;
+                FrmProessBar.formID = (int)EnumFormID.FrmVoucherBalance;
 
                 // The detail form opens whatever the dialog returns. Only on OK does it receive
                 // the grid and the dates.

@@ -138,7 +138,7 @@ namespace AccountSys.Account
         private void frmIncome_Load(object sender, EventArgs e)
         {
             int hSysMenu = Utility.GetSystemMenu(this.Handle.ToInt32(), 0);
-            Utility.RemoveMenu(hSysMenu, 0xF060, 0x1000);
+            Utility.RemoveMenu(hSysMenu, (int)Utility.SysCommands.SC_CLOSE, (int)Utility.MenuFlags.MF_REMOVE);
             //取得当年		
             Year.Text = DateTime.Now.Year.ToString();
             Year1.Text = DateTime.Now.Year.ToString();
@@ -228,7 +228,7 @@ namespace AccountSys.Account
                 f.currencyID = Convert.ToInt32(CurrencyID.SelectedValue);
                 f.typeNumber = Convert.ToInt32(CFNum.SelectedValue);
                 f.languageID = SQLHelper.AcLanguage();
-                f.formID = 2; //收入费用表
+                f.formID = (int)EnumFormID.FrmVoucherIncome; //收入费用表
                 // Only an OK result hands over the loaded grid. The statement form opens either
                 // way.
                 if (f.ShowDialog() == DialogResult.OK)

@@ -397,7 +397,7 @@ namespace AccountSys.Account
 		{
 			int hMenu = 0;
 			hMenu = Utility.GetSystemMenu(this.Handle.ToInt32(),0);
-			Utility.RemoveMenu(hMenu,61536,0x1000);
+			Utility.RemoveMenu(hMenu, (int)Utility.SysCommands.SC_CLOSE, (int)Utility.MenuFlags.MF_REMOVE);
 			// On a DropDownList, setting Text selects an item only when one has exactly this text.
 			this.Year1.Text=System.DateTime.Now.Year.ToString();
 			this.Year.Text=System.DateTime.Now.Year.ToString();
@@ -490,7 +490,7 @@ namespace AccountSys.Account
                 theFrmPrograssBar.currencyID= Convert.ToInt32(curSelected);
 				theFrmPrograssBar.typeNumber= Convert.ToInt32(typeSelected);
 				theFrmPrograssBar.languageID =AccDAL.SQLHelper.AcLanguage();
-				theFrmPrograssBar.formID =4;
+				theFrmPrograssBar.formID = (int)EnumFormID.FrmVoucherMenufacture;
 				// The detail view opens either way. It receives the built grid only when the
 				// progress dialog returns OK.
 				if(theFrmPrograssBar.ShowDialog()==DialogResult.OK)

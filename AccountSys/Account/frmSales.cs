@@ -106,7 +106,7 @@ namespace AccountSys.Account
         private void frmSales_Load(object sender, EventArgs e)
         {
             int intHandle = Utility.GetSystemMenu(this.Handle.ToInt32(), 0);
-            Utility.RemoveMenu(intHandle, 61536, 4096);
+            Utility.RemoveMenu(intHandle, (int)Utility.SysCommands.SC_CLOSE, (int)Utility.MenuFlags.MF_REMOVE);
 
             Year1.Text = DateTime.Now.Year.ToString();
             Year.Text = DateTime.Now.Year.ToString();
@@ -168,7 +168,6 @@ namespace AccountSys.Account
                 // the text "10", so keep the two equal.
                 int level = 10;
                 int languageID = SQLHelper.AcLanguage();
-                int formID = 5;//form ID
                 frmSalesDetail myFrmSaleDetail = new frmSalesDetail();
                 // The detail view gets the shown text of each combo, while the progress window
                 // gets its CmdCode value as an integer.
@@ -187,7 +186,7 @@ namespace AccountSys.Account
                 frmPrograss.currencyID = Convert.ToInt32(CurrencyID.SelectedValue);
                 frmPrograss.typeNumber = Convert.ToInt32(CFNum.SelectedValue);
                 frmPrograss.languageID = languageID;
-                frmPrograss.formID = formID;
+                frmPrograss.formID = (int)EnumFormID.FrmVoucherSales;
                 // The grid is handed over only on OK; the detail view opens either way.
                 if (frmPrograss.ShowDialog() == DialogResult.OK)
                 {

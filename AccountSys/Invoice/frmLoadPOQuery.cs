@@ -92,8 +92,8 @@ namespace AccountSys.Invoice
 
         private void frmLoadPOQuery_Load(object sender, EventArgs e)
         {
-            int x = Utility.GetSystemMenu(this.Handle.ToInt32(), 0);
-            Utility.RemoveMenu(x, unchecked((int)0xF060), 0x00001000);
+            int hMenu = Utility.GetSystemMenu(this.Handle.ToInt32(), 0);
+            Utility.RemoveMenu(hMenu, (int)Utility.SysCommands.SC_CLOSE, (int)Utility.MenuFlags.MF_REMOVE);
 
             // Runs after the constructor's binding, so the value is matched against the CmdCode
             // values already loaded.

@@ -81,7 +81,7 @@ namespace AccountSys.Invoice
             int hMenu = Utility.GetSystemMenu(this.Handle.ToInt32(), 0);
             // Removes the window's Close entry from the system menu. Exit and Escape still close
             // the form.
-            Utility.RemoveMenu(hMenu, 61536, 4096);
+            Utility.RemoveMenu(hMenu, (int)Utility.SysCommands.SC_CLOSE, (int)Utility.MenuFlags.MF_REMOVE);
             //////Loading the new infomation
             this.State1.SelectedValue = 0;
             this.checkBox1.Checked = true;

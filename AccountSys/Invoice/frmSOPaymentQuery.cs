@@ -433,7 +433,7 @@ namespace AccountSys.Invoice
 		private void frmSOPaymentQuery_Load(object sender, System.EventArgs e)
 		{
 			int hmenu = Utility.GetSystemMenu(this.Handle.ToInt32(), 0);
-			Utility.RemoveMenu(hmenu, 0xF060, 0x1000);
+			Utility.RemoveMenu(hmenu, (int)Utility.SysCommands.SC_CLOSE, (int)Utility.MenuFlags.MF_REMOVE);
 			State1.SelectedValue = 0;
 			this.checkBox1.Checked = true;
 			this.checkBox3.Checked = false;
