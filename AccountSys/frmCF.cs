@@ -251,8 +251,8 @@ namespace AccountSys
                 }
             }
 
-             DialogResult aa = MessageBox.Show(this, CFNoTemp + "  " + Properties.Resources.SAVE, "ITS System Service", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (aa == DialogResult.Yes)
+             DialogResult answer = MessageBox.Show(this, CFNoTemp + "  " + Properties.Resources.SAVE, "ITS System Service", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (answer == DialogResult.Yes)
             {
                 AccModels.CFMainInfo myCFMainInfo = new AccModels.CFMainInfo();
                 myCFMainInfo.cfid = Convert.ToInt32(CFID.Text );
@@ -357,8 +357,8 @@ namespace AccountSys
                 MessageBox.Show(this, Properties.Resources.COMPANYLOCK, "ITS System Service", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            DialogResult aa = MessageBox.Show(this, CFNoTemp  + "  " + Properties.Resources.DELETE, "ITS System Service", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (aa == DialogResult.Yes)
+            DialogResult answer = MessageBox.Show(this, CFNoTemp  + "  " + Properties.Resources.DELETE, "ITS System Service", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (answer == DialogResult.Yes)
             {
                 int iCFID;
                 iCFID = Convert.ToInt32(CFID.Text);
@@ -513,8 +513,8 @@ namespace AccountSys
                 }
                 
                 TreeNode tNode = treeView1.SelectedNode;
-                DialogResult aa = MessageBox.Show(this, CFTypeID1.ToString() + "  " + Properties.Resources.DELETE, "ITS System Service", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (aa == DialogResult.Yes)
+                DialogResult answer = MessageBox.Show(this, CFTypeID1.ToString() + "  " + Properties.Resources.DELETE, "ITS System Service", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (answer == DialogResult.Yes)
                 {
                     
                     // The node is removed from the tree before the database delete runs. If the

@@ -104,7 +104,7 @@ namespace AccountSys
                 dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.AliceBlue;
             }
     
-            CurrencyID1.SelectedValue = (int)4;
+            CurrencyID1.SelectedValue = 4;
 
         }
 
@@ -175,7 +175,7 @@ namespace AccountSys
 
 
             LineNumber.Text = "0";
-            this.CurrencyID1.SelectedValue = (int)4;
+            this.CurrencyID1.SelectedValue = 4;
             this.TaxRate.Text = "";
             this.BeginDate.Value = DateTime.Today;
             this.EndDate.Value = DateTime.Today;

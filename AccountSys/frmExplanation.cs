@@ -94,7 +94,7 @@ namespace AccountSys
                     {
                         label.Visible = false;
                     }
-                    e.Graphics.DrawString(label.Text, label.Font, new SolidBrush(label.ForeColor), (float)(label.Left - pictureBox1.Left), (float)(label.Top - pictureBox1.Top));
+                    e.Graphics.DrawString(label.Text, label.Font, new SolidBrush(label.ForeColor), label.Left - pictureBox1.Left, label.Top - pictureBox1.Top);
                 }
             }
         }

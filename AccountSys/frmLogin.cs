@@ -375,7 +375,7 @@ namespace AccountSys
             this.lblSysBalanceDays.Text = string.Format(this.lblSysBalanceDays.Text, num);
         }
 
-        public void SaveConfig(string ConnenctionString, string strKey)
+        public void SaveConfig(string strValue, string strKey)
         {
             XmlDocument document = new XmlDocument();
             string configurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
@@ -389,7 +389,7 @@ namespace AccountSys
                 if (attribute.Value == strKey)
                 {
                     attribute = elementsByTagName[i].Attributes["value"];
-                    attribute.Value = ConnenctionString;
+                    attribute.Value = strValue;
                     break;
                 }
             }

@@ -588,8 +588,8 @@ namespace AccountSys
             DRights myDRights = new DRights();
             // The form Tag "76" and the button Tag "1" are passed as the menu and action numbers
             // for the permission lookup. Save uses "2" and Delete uses "3".
-            bool blnExist = myDRights.Right_SubMenuItem(AccountSys.Properties.Settings.Default.UserNo, Convert.ToInt32(this.Tag), Convert.ToInt32(cmdNew.Tag), this);
-            if (!blnExist)
+            bool blnAllowed = myDRights.Right_SubMenuItem(AccountSys.Properties.Settings.Default.UserNo, Convert.ToInt32(this.Tag), Convert.ToInt32(cmdNew.Tag), this);
+            if (!blnAllowed)
                 return;
             #endregion
 
@@ -683,8 +683,8 @@ namespace AccountSys
         {
             #region Rights
             DRights myDRights = new DRights();
-            bool blnExist = myDRights.Right_SubMenuItem(AccountSys.Properties.Settings.Default.UserNo, Convert.ToInt32(this.Tag), Convert.ToInt32(cmdSave.Tag), this);
-            if (!blnExist)
+            bool blnAllowed = myDRights.Right_SubMenuItem(AccountSys.Properties.Settings.Default.UserNo, Convert.ToInt32(this.Tag), Convert.ToInt32(cmdSave.Tag), this);
+            if (!blnAllowed)
                 return;
             #endregion
 
@@ -793,8 +793,8 @@ namespace AccountSys
                 // Any text that does not parse as a number, including an empty box, is replaced by
                 // "0". So is a non-integer: "3.5" parses but fails IsInt and becomes "0". Writing
                 // "0" raises TextChanged again, but "0" passes, so it stops there.
-                string strSalary = Convert.ToDouble(PeriodNum.Text).ToString();
-                if (!Utility.IsInt(strSalary))
+                string strPeriodNum = Convert.ToDouble(PeriodNum.Text).ToString();
+                if (!Utility.IsInt(strPeriodNum))
                 {
                     PeriodNum.Text = "0";
                     return;
@@ -812,8 +812,8 @@ namespace AccountSys
         {
             #region Rights
             DRights myDRights = new DRights();
-            bool blnExist = myDRights.Right_SubMenuItem(AccountSys.Properties.Settings.Default.UserNo, Convert.ToInt32(this.Tag), Convert.ToInt32(cmdDelete.Tag), this);
-            if (!blnExist)
+            bool blnAllowed = myDRights.Right_SubMenuItem(AccountSys.Properties.Settings.Default.UserNo, Convert.ToInt32(this.Tag), Convert.ToInt32(cmdDelete.Tag), this);
+            if (!blnAllowed)
                 return;
             #endregion
 

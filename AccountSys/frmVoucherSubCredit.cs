@@ -35,8 +35,7 @@ namespace AccountSys
         //加入子節點Node7 3
         private void CreateChildNode7(TreeView treeview)
         {
-            AccDAL.DCreditDetail myDCredit = new AccDAL.DCreditDetail();
-            DataTable tempDT = myDCredit.CreditDetail_Select_CreditGenNO(creditGenNO);
+            DataTable tempDT = myDCreditDetail.CreditDetail_Select_CreditGenNO(creditGenNO);
             if (tempDT.Rows.Count == 0)
                 return;
             // Only the first detail row's ItemID picks the source: 0 lists sub-accounts, 1 to 3
@@ -64,31 +63,31 @@ namespace AccountSys
             DataRow[] rows = dt.Select("1=1");
             foreach (DataRow dr in rows)
             {
-                TreeNode aa = new TreeNode();
-                aa.Tag = dr["Company_Code"].ToString();
-                aa.Text = dr["Company_Code"] + " -- " + dr["Find_Name"].ToString();
-                aa.ImageIndex = 0;
-                aa.SelectedImageIndex = 1;
-                parentNode.Nodes.Add(aa);
+                TreeNode node = new TreeNode();
+                node.Tag = dr["Company_Code"].ToString();
+                node.Text = dr["Company_Code"] + " -- " + dr["Find_Name"].ToString();
+                node.ImageIndex = 0;
+                node.SelectedImageIndex = 1;
+                parentNode.Nodes.Add(node);
             }
         }
 
         //加入子節點Item 3
         private void CreditChildItem(TreeView parentNode)
         {
-            AccDAL.DItemMaster myBClass = new AccDAL.DItemMaster();
-            DataTable tempDT1 = myBClass.ItemMaster_CreditGenNO_List(creditGenNO);
+            AccDAL.DItemMaster myDItemMaster = new AccDAL.DItemMaster();
+            DataTable tempDT1 = myDItemMaster.ItemMaster_CreditGenNO_List(creditGenNO);
 
             //撈取類別底下的所有明細
             DataRow[] rows = tempDT1.Select("1=1");
             foreach (DataRow dr in rows)
             {
-                TreeNode aa = new TreeNode();
-                aa.Tag = dr["Item_Number"].ToString();
-                aa.Text = dr["Item_Name"].ToString();
-                aa.ImageIndex = 0;
-                aa.SelectedImageIndex = 1;
-                parentNode.Nodes.Add(aa);
+                TreeNode node = new TreeNode();
+                node.Tag = dr["Item_Number"].ToString();
+                node.Text = dr["Item_Name"].ToString();
+                node.ImageIndex = 0;
+                node.SelectedImageIndex = 1;
+                parentNode.Nodes.Add(node);
             }
         }
 
@@ -102,14 +101,14 @@ namespace AccountSys
             DataRow[] rows = dt.Select("CreditNO='" + (creditGenNO ?? "").Replace("'", "''") + "'");
             foreach (DataRow dr in rows)
             {
-                TreeNode aa = new TreeNode();
-                aa.Tag = dr["CreditGenNO"].ToString();
+                TreeNode node = new TreeNode();
+                node.Tag = dr["CreditGenNO"].ToString();
                 // The name column is suffixed with the current language, so the grid must carry
                 // one CreditName column per language.
-                aa.Text = dr["CreditGenNO"] + " -- " + dr["CreditName" + AccDAL.SQLHelper.AcLanguage()].ToString();
-                aa.ImageIndex = 0;
-                aa.SelectedImageIndex = 1;
-                parentNode.Nodes.Add(aa);
+                node.Text = dr["CreditGenNO"] + " -- " + dr["CreditName" + AccDAL.SQLHelper.AcLanguage()].ToString();
+                node.ImageIndex = 0;
+                node.SelectedImageIndex = 1;
+                parentNode.Nodes.Add(node);
             }
         }
 

@@ -187,7 +187,7 @@ namespace AccountSys.Account
             DataTable dt = new DataTable();
             da.Fill(dt);
             DataTable dtCredit = null;
-            DateTime _BeforeBeginDate = System.Convert.ToDateTime(BeginDate).AddDays(-1);
+            DateTime _BeforeBeginDate = BeginDate.AddDays(-1);
             DateTime _BeforeEndDate = System.DateTime.Now;
             string colBalanceBeforeYear;
 
@@ -199,7 +199,7 @@ namespace AccountSys.Account
             // branch below is taken.
             if (_YearBeginDate != System.Convert.ToDateTime("1999-1-1"))
             {
-                _BeforeEndDate = System.Convert.ToDateTime(_YearBeginDate);
+                _BeforeEndDate = _YearBeginDate;
             }
             // This compares with the field _BeginDate, while the BeforeAmount branch compares with
             // the parameter BeginDate. DoWork passes beginDate as that parameter, so both tests
@@ -246,7 +246,6 @@ namespace AccountSys.Account
                     {
                         DataRow myRow = dt.Rows[row];
                         string t = myRow["CreditGenNO"].ToString();
-                        int legth = t.Length;
                         // Rows whose CreditGenNO is not in the credit-type list keep the value the
                         // stored procedure returned.
                         if (Check_CreditType(t, dtList) == true)
@@ -284,7 +283,6 @@ namespace AccountSys.Account
                     {
                         DataRow myRow = dt.Rows[row];
                         string t = myRow["CreditGenNO"].ToString();
-                        int legth = t.Length;
                         if (Check_CreditType(t, dtList) == true)
                         {
                             myRow.BeginEdit();
@@ -368,7 +366,6 @@ namespace AccountSys.Account
                     {
                         DataRow myRow = dt.Rows[row];
                         string t = myRow["CreditGenNO"].ToString();
-                        int legth = t.Length;
                         if (Check_CreditType(t, dtList) == true)
                         {
                             myRow.BeginEdit();
@@ -393,7 +390,6 @@ namespace AccountSys.Account
                     {
                         DataRow myRow = dt.Rows[row];
                         string t = myRow["CreditGenNO"].ToString();
-                        int legth = t.Length;
                         if (Check_CreditType(t, dtList) == true)
                         {
                             myRow.BeginEdit();
@@ -471,7 +467,6 @@ namespace AccountSys.Account
                     {
                         DataRow myRow = dt.Rows[row];
                         string t = myRow["CreditGenNO"].ToString();
-                        int legth = t.Length;
                         if (Check_CreditType(t, dtList) == true)
                         {
                             myRow.BeginEdit();
@@ -496,7 +491,6 @@ namespace AccountSys.Account
                     {
                         DataRow myRow = dt.Rows[row];
                         string t = myRow["CreditGenNO"].ToString();
-                        int legth = t.Length;
                         if (Check_CreditType(t, dtList) == true)
                         {
                             myRow.BeginEdit();
@@ -575,7 +569,6 @@ namespace AccountSys.Account
                     {
                         DataRow myRow = dt.Rows[row];
                         string t = myRow["CreditGenNO"].ToString();
-                        int legth = t.Length;
                         if (Check_CreditType(t, dtList) == true)
                         {
                             myRow.BeginEdit();
@@ -600,7 +593,6 @@ namespace AccountSys.Account
                     {
                         DataRow myRow = dt.Rows[row];
                         string t = myRow["CreditGenNO"].ToString();
-                        int legth = t.Length;
                         if (Check_CreditType(t, dtList) == true)
                         {
                             myRow.BeginEdit();

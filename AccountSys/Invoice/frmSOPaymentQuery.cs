@@ -77,9 +77,9 @@ namespace AccountSys.Invoice
 		{
 			if( disposing )
 			{
-				if(components != null && components is IDisposable)
+				if(components != null)
 				{
-					((IDisposable)components).Dispose();
+					components.Dispose();
 				}
 			}
 			base.Dispose( disposing );

@@ -74,8 +74,7 @@ namespace AccountSys.Report.CFSheet
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
             // A null key leaves the engine to build its default cache key.
-            string key = null;
-            return key;
+            return null;
         }
     }
 }

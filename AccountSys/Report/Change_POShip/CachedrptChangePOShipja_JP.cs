@@ -69,8 +69,7 @@ namespace AccountSys.Report.Change_POShip
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
             // Returning null keeps the engine's default cache key.
-            string str = null;
-            return str;
+            return null;
         }
     }
 }
