@@ -687,7 +687,7 @@ namespace AccDAL
             cmd.CommandTimeout = 900;
             cmd.Parameters.Add("@CreditGenNO", SqlDbType.NVarChar, 10);
             cmd.Parameters["@CreditGenNO"].Value = CreditGenNO;
-            SqlDataReader sqldr = cmd.ExecuteReader();  //GetName
+            SqlDataReader sqldr = cmd.ExecuteReader(CommandBehavior.CloseConnection);  //GetName
             return sqldr;
         }
 
