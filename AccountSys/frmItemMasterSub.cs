@@ -305,9 +305,13 @@ namespace AccountSys
                 }
                 m_Form.Load_Info();
                 // Once the item is saved it exists, so the number is locked to the list the same
-                // way EDIT mode locks it in Load_Info, with the list bound again to hold it.
-                Item_Number.DataSource = myDItemMaster.ItemMaster_Select();
-                Item_Number.SelectedValue = itemNumber;
+                // way EDIT mode locks it in Load_Info. A new number is not in the list yet, so the
+                // list is bound again to hold it.
+                if (state == "NEW")
+                {
+                    Item_Number.DataSource = myDItemMaster.ItemMaster_Select();
+                    Item_Number.SelectedValue = itemNumber;
+                }
                 Item_Number.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
                 state = "EDIT";
                 MessageBox.Show(this, itemNumber + "  " + Resources.SAVED, "ITS System Serice", MessageBoxButtons.OK, MessageBoxIcon.Information);
