@@ -175,19 +175,9 @@ namespace AccountSys
 
         private void treeView1_KeyDown(object sender, KeyEventArgs e)
         {
+            // Enter returns the picked node the same way as OK.
             if (e.KeyCode == Keys.Return)
-            {
-                if (treeView1.SelectedNode == null)
-                    return;
-
-                // Like OK and double-click, Enter looks up the name while creditGenNO still holds
-                // the parent account.
-                string cgn = treeView1.SelectedNode.Tag.ToString();
-                creditName = myDCreditDetail.Credit_GetDetail_Name(creditGenNO, cgn);
-                creditGenNO = cgn;
-                DialogResult = DialogResult.OK;
-                this.Close();
-            }
+                cmdOK_Click(sender, e);
         }
 
     }
