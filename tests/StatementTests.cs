@@ -147,6 +147,25 @@ namespace AccTests
         }
 
         [Fact]
+        public void FailedLoadIsShownAndTheDialogDoesNotCloseWithOK()
+        {
+            object result = TestConfig.Run("Database", "NoSuchDatabase", () =>
+            {
+                using (frmPrograssBar bar = new frmPrograssBar())
+                {
+                    bar.beginDate = bar.endDate = new DateTime(2005, 2, 1);
+                    bar.levelNumber = 7;
+                    bar.currencyID = bar.typeNumber = bar.languageID = 1;
+                    bar.formID = (int)EnumFormID.FrmVoucherBalance;
+                    DialogResult shown = DialogResult.None;
+                    int boxes = ModalBoxes.Answer(DialogResult.OK, () => shown = bar.ShowDialog());
+                    return shown + " " + boxes;
+                }
+            });
+            Assert.Equal("Cancel 1", result);
+        }
+
+        [Fact]
         public void RangeOutsideTheAccountingPeriodsIsRefused()
         {
             DPeriod period = new DPeriod();

@@ -641,7 +641,7 @@ namespace AccountSys.Account
             da.Fill(dt);
             // The culture is set on the worker thread only, so Properties.Resources.TOTAL is read
             // in the configured language. The UI thread's culture is left as it was. A missing
-            // Language setting throws here and ends the load through the catch in DoWork.
+            // Language setting throws here and ends the load, and RunWorkerCompleted shows the error.
             string ls_Language = ConfigurationManager.AppSettings["Language"].ToString();
             CultureInfo ci = new CultureInfo(ls_Language);
             Thread.CurrentThread.CurrentCulture = ci;
@@ -681,9 +681,8 @@ namespace AccountSys.Account
 
         /// <summary>
         /// Runs on the worker thread and picks one loader by formID. A formID that matches no
-        /// branch leaves dataGrid unchanged, which is null unless the caller set it. Every
-        /// exception is caught here, so RunWorkerCompleted sees no error and the dialog still
-        /// closes with OK. The caller has to check dataGrid rather than rely on the dialog result.
+        /// branch leaves dataGrid unchanged, which is null unless the caller set it. An exception
+        /// reaches RunWorkerCompleted, which shows it and closes the dialog with Cancel.
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -716,7 +715,6 @@ namespace AccountSys.Account
                     dataGrid = Voucher_CFSheet(beginDate,endDate,currencyID,typeNumber,SQLHelper.AcLanguage());
                 }
             }
-            catch { }
             finally
             {
                 con.Close();
@@ -731,6 +729,12 @@ namespace AccountSys.Account
             if (e.Error == null)
             {
                 DialogResult = DialogResult.OK;
+                Close();
+            }
+            else
+            {
+                MessageBox.Show(this, e.Error.Message, "ITS System Service", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                DialogResult = DialogResult.Cancel;
                 Close();
             }
         }
