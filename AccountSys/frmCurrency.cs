@@ -304,7 +304,17 @@ namespace AccountSys
 
                 }
 
-
+                // A rate whose range lies wholly inside the new one holds neither of its dates, but
+                // it starts between them.
+                foreach (DataRow row in myDCurrency.Currency_Query(iCurrencyID1, iCurrencyID2, dBeginDate).Rows)
+                {
+                    if (Convert.ToDateTime(row["BeginDate"]) <= dEndDate && row["LineNumber"].ToString() != LineNumber.Text)
+                    {
+                        MessageBox.Show(this, Resources.Duplicate, "Contoso Finance",
+                          MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
+                }
 
                 DialogResult result;
                 result = MessageBox.Show(this, Resources.SAVE1, "Contoso Finance",

@@ -71,6 +71,8 @@ namespace AccTests
                     string[] duplicate = { Screens.Text("Duplicate") };
                     Assert.Equal(duplicate, Save(form, 0.93, new DateTime(1972, 2, 1), new DateTime(1972, 3, 1)));
                     Assert.Equal(duplicate, Save(form, 0.93, new DateTime(1972, 3, 31), new DateTime(1972, 4, 30)));
+                    // A range around the whole of the other holds neither of its dates.
+                    Assert.Equal(duplicate, Save(form, 0.93, new DateTime(1972, 2, 1), new DateTime(1972, 4, 30)));
                     Assert.Equal(0, Line(new DateTime(1972, 2, 1)) + Line(new DateTime(1972, 4, 30)));
                 }
                 finally
