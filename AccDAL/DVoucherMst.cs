@@ -55,6 +55,7 @@ namespace AccDAL
             {
                 j = 0;
             }
+            con.Close();
             return j;
         }
         #endregion VoucherMST_Reg_Num
@@ -85,6 +86,7 @@ namespace AccDAL
             {
                 j = 0;
             }
+            con.Close();
             return j;
         }
         #endregion VoucherMST_Post_Check
@@ -104,6 +106,7 @@ namespace AccDAL
             cmd.Parameters.Add("@InputDate", SqlDbType.DateTime);
             cmd.Parameters["@InputDate"].Value = InputDate;
             cmd.ExecuteNonQuery();
+            con.Close();
         }
         #endregion VoucherMST_Delete_Check
         
@@ -132,6 +135,7 @@ namespace AccDAL
             {
                 j = 0;
             }
+            con.Close();
             return j;
         }
         #endregion
@@ -159,6 +163,7 @@ namespace AccDAL
             {
                 j = "";
             }
+            con.Close();
             return j;
         }
         #endregion
@@ -180,6 +185,7 @@ namespace AccDAL
             cmd.Parameters["@Approver"].Value = Approver;
             cmd.Parameters["@VoucherID"].Value = VoucherID;
             cmd.ExecuteNonQuery();
+            con.Close();
         }
         #endregion
 
@@ -194,6 +200,7 @@ namespace AccDAL
             cmd.Parameters.Add("@VoucherID", SqlDbType.Int);
             cmd.Parameters["@VoucherID"].Value = VoucherID;
             cmd.ExecuteNonQuery();
+            con.Close();
         }
         #endregion
 
@@ -212,7 +219,7 @@ namespace AccDAL
             cmd.CommandTimeout = 900;
             cmd.Parameters.Add("@VoucherID", SqlDbType.Int);
             cmd.Parameters["@VoucherID"].Value = VoucherID;
-            SqlDataReader myReader = cmd.ExecuteReader();
+            SqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             return myReader;
         }
         #endregion
@@ -292,7 +299,7 @@ namespace AccDAL
             cmd.CommandTimeout = 900;
             cmd.Parameters.Add("@VoucherID", SqlDbType.Int);
             cmd.Parameters["@VoucherID"].Value = VoucherID;
-            SqlDataReader myReader = cmd.ExecuteReader();
+            SqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             return myReader;
         }
         #endregion VoucherMST_VoucherID
@@ -313,7 +320,7 @@ namespace AccDAL
             cmd.Parameters["@VoucherNO"].Value = VoucherNO;
             cmd.Parameters["@Year"].Value = Year;
             cmd.Parameters["@Month"].Value = Month;
-            SqlDataReader myReader = cmd.ExecuteReader();
+            SqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             return myReader;
         }
         #endregion VoucherMST_VoucherNO
@@ -398,6 +405,8 @@ namespace AccDAL
             }
 
             myCommand.ExecuteNonQuery();
+
+            con.Close();
         }
         #endregion VoucherMST_Opertion
 
@@ -412,6 +421,7 @@ namespace AccDAL
             cmd.Parameters.Add("@VoucherID", SqlDbType.Int);
             cmd.Parameters["@VoucherID"].Value = VoucherID;
             cmd.ExecuteNonQuery();
+            con.Close();
         }
         #endregion VoucherMST_Delete
 
@@ -433,6 +443,7 @@ namespace AccDAL
             cmd.Parameters["@Checker"].Value = Checker;
             cmd.Parameters["@VoucherID"].Value = VoucherID;
             cmd.ExecuteNonQuery();
+            con.Close();
         }
         #endregion VoucherMST_Audit
 
@@ -447,6 +458,7 @@ namespace AccDAL
             cmd.Parameters.Add("@VoucherID", SqlDbType.Int);
             cmd.Parameters["@VoucherID"].Value = VoucherID;
             cmd.ExecuteNonQuery();
+            con.Close();
         }
         #endregion VoucherMST_UnAudit
 
@@ -470,6 +482,7 @@ namespace AccDAL
             myCommand.Parameters["@InvoiceID"].Value = InvoiceID;
             myCommand.Parameters["@CompanyID"].Value = CompanyID;
             myCommand.ExecuteNonQuery();
+            con.Close();
         }
         #endregion VoucherDTL_SalesOrder
 
@@ -489,6 +502,7 @@ namespace AccDAL
             myCommand.Parameters["@ReturnID"].Value = ReturnID;
             myCommand.Parameters["@CompanyID"].Value = CompanyID;
             myCommand.ExecuteNonQuery();
+            con.Close();
         }
         #endregion VoucherDTL_SOReturn
 
@@ -508,6 +522,7 @@ namespace AccDAL
             myCommand.Parameters["@InvoiceID"].Value = InvoiceID;
             myCommand.Parameters["@CompanyID"].Value = CompanyID;
             myCommand.ExecuteNonQuery();
+            con.Close();
         }
         #endregion VoucherDTL_PurchaseOrder
 
@@ -527,6 +542,7 @@ namespace AccDAL
             myCommand.Parameters["@InvoiceID"].Value = InvoiceID;
             myCommand.Parameters["@CompanyID"].Value = CompanyID;
             myCommand.ExecuteNonQuery();
+            con.Close();
         }
         #endregion VoucherInputDTL_PurchaseOrder
 
@@ -551,6 +567,7 @@ namespace AccDAL
             myCommand.Parameters["@CompanyID"].Value = CompanyID;
             myCommand.Parameters["@State"].Value = State;
             myCommand.ExecuteNonQuery();
+            con.Close();
         }
         #endregion VoucherDTL_POReturn
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -39,6 +40,8 @@ namespace AccTests
             Delete(990601, 990602);
             mst.VoucherMST_Opertion(990601, 4, "0002", 2, 2006, 6, 1, day, DateTime.Now, "admin", DateTime.Now, "admin", "", "", 1, 2, 1);
             mst.VoucherMST_Opertion(990602, 4, "0001", 3, 2006, 6, 1, day, DateTime.Now, "admin", DateTime.Now, "admin", "", "", 1, 2, 1);
+            // The data class gives its connection back after a call.
+            Assert.Equal(ConnectionState.Closed, ((SqlConnection)typeof(DVoucherMst).GetField("con", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mst)).State);
             Line(990601, 1, "1110", 80m, 0m);
             Line(990602, 1, "1120", 0m, 15m);
             Line(990601, 2, "1231", 0m, 80m);
