@@ -218,8 +218,8 @@ namespace AccountSys
 
         /// <summary>
         /// Saves the item in the fields. Every text field, the type and the balance side must be
-        /// non-empty. When state is "NEW", CFNO must not exist yet; an edit skips this check, so
-        /// the existing number can be kept.
+        /// non-empty. When state is "NEW", CFNO must not exist yet; an edit checks it only when
+        /// the number was changed, so the existing number can be kept.
         /// </summary>
         private void button1_Click(object sender, System.EventArgs e)
         {
@@ -239,7 +239,8 @@ namespace AccountSys
                 return;
 
             }
-            if (state == "NEW")
+            DataTable storedCF = myDCF.CF_SELECT_CFID(Convert.ToInt32(CFID.Text));
+            if (state == "NEW" || storedCF.Rows.Count == 0 || CFNoTemp != storedCF.Rows[0]["CFNO"].ToString())
             {
                 // Only a return value of exactly 1 counts as a duplicate.
                 if (myDCF.CF_CFNO_Exists(CFNoTemp) == 1)
@@ -393,7 +394,7 @@ namespace AccountSys
         /// <summary>
         /// Type nodes at level 0 are ignored. For an item node, the fields are loaded from the
         /// first row returned for its CFID, and the form switches to "EDIT" so that saving updates
-        /// the record instead of checking for a duplicate number.
+        /// the record and checks the number only when it was changed.
         /// </summary>
         private void treeView1_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {

@@ -715,9 +715,10 @@ namespace AccountSys
             int PaymentID_intExist = Convert.ToInt32(PaymentID.Text);
 
             #region ExistCheck
-            // Only a new entry is checked for a duplicate number. A result of 1 means the number
-            // is already taken.
-            if (state == "NEW" && myDPayment.Payment_PaymentNO_EXISTS(strItemCode) == 1)
+            // A new entry, or an edit that changed the number, is checked for a duplicate number.
+            // A result of 1 means the number is already taken.
+            DataTable storedPayment = myDPayment.Payment_Select_PaymentID_ALL(PaymentID_intExist);
+            if ((state == "NEW" || storedPayment.Rows.Count == 0 || strItemCode != storedPayment.Rows[0]["PaymentNO"].ToString()) && myDPayment.Payment_PaymentNO_EXISTS(strItemCode) == 1)
             {
                 MessageBox.Show(this, AccountSys.Properties.Resources.Duplicate, "ITS System Service", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 PaymentNO.Text = "";

@@ -86,18 +86,24 @@ namespace AccTests
         public void SelectedItemIsEditedInPlace()
         {
             Screens.LogIn();
-            string no = DalData.Key("F");
+            string no = DalData.Key("F"), other = DalData.Key("F");
             int type = NewType("Operating");
             using (frmCF form = new frmCF())
             {
                 Screens.Open(form);
                 SaveItem(form, type, no);
+                SaveItem(form, type, other);
                 int id = ItemID(no);
                 try
                 {
                     TreeNode item = Node(Node(Tree(form).Nodes, type).Nodes, id);
                     Tree(form).SelectedNode = item;
                     Assert.Equal(no, Screens.Get<TextBox>(form, "CFNO").Text);
+                    // The number of another item is refused.
+                    Screens.Get<TextBox>(form, "CFNO").Text = other;
+                    Assert.Equal(new[] { Screens.Text("Duplicate") }, Screens.Press(form, "button1_Click"));
+                    Assert.Equal(no, cf.CF_SELECT_CFID(id).Rows[0]["CFNO"].ToString());
+                    Screens.Get<TextBox>(form, "CFNO").Text = no;
                     Screens.Get<TextBox>(form, "ShortName1").Text = "Paid out " + no;
                     Assert.Equal(2, Screens.Press(form, "button1_Click").Length);
                     Assert.Equal(no + " -- Paid out " + no, item.Text);
@@ -106,6 +112,7 @@ namespace AccTests
                 finally
                 {
                     cf.CF_Delete(id);
+                    cf.CF_Delete(ItemID(other));
                     cf.CFType_Delete(type);
                 }
             }

@@ -68,16 +68,21 @@ namespace AccTests
         public void ClickedTermIsEditedInPlace()
         {
             Screens.LogIn();
-            string no = DalData.Key("P");
+            string no = DalData.Key("P"), other = DalData.Key("P");
             using (frmPayment form = new frmPayment())
             {
                 Screens.Open(form);
                 SaveNew(form, no);
-                int id = Convert.ToInt32(Listed(form, no)["PaymentID"]);
+                SaveNew(form, other);
+                int id = Convert.ToInt32(Listed(form, no)["PaymentID"]), otherID = Convert.ToInt32(Listed(form, other)["PaymentID"]);
                 try
                 {
                     Screens.ClickRow(form, Grid(form), Screens.RowOf(Grid(form), "PaymentNO", no));
                     Assert.Equal(id.ToString(), Screens.Get<TextBox>(form, "PaymentID").Text);
+                    // The number of another term is refused.
+                    Screens.Get<TextBox>(form, "PaymentNO").Text = other;
+                    Assert.Equal(new[] { Screens.Text("Duplicate") }, Screens.Press(form, "cmdSave_Click"));
+                    Screens.Get<TextBox>(form, "PaymentNO").Text = no;
                     Assert.Equal("2", Screens.Get<ComboBox>(form, "PeriodMonth").Text);
                     Screens.Get<RadioButton>(form, "Check2").Checked = true;
                     Screens.Get<TextBox>(form, "PeriodNum").Text = "3";
@@ -91,6 +96,7 @@ namespace AccTests
                 finally
                 {
                     payment.Payment_Delete(id);
+                    payment.Payment_Delete(otherID);
                 }
             }
         }
