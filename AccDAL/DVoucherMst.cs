@@ -405,7 +405,6 @@ namespace AccDAL
             }
 
             myCommand.ExecuteNonQuery();
-
             con.Close();
         }
         #endregion VoucherMST_Opertion
